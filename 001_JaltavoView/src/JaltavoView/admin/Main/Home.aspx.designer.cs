@@ -1,0 +1,7 @@
+namespace Jaltavo.Web.Admin.Main
+{
+    public partial class Home
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

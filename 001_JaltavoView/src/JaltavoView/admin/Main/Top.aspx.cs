@@ -1,0 +1,13 @@
+using System;
+using a;
+
+namespace Jaltavo.Web.Admin.Main
+{
+    public partial class Top : Jaltavo.Config.SysPage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            bgShowNames.InnerHtml = CurrentAdminUReal;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Data;
+
+namespace Jaltavo.Cache
+{
+    public class Jaltavo_CourseClass:Jaltavo.Config.Global
+    {
+        private Jaltavo.IDAL.IJaltavo_CourseClass dal = Jaltavo.DataFactory.DataAccess.Create_Jaltavo_CourseClass();
+        string CacheKey = "";
+
+        public DataTable getCourseClassByAll(int companyId, string where)
+        {
+            CacheKey = Jaltavo.Config.CacheKey.IJaltavo_CourseClass_getCourseClassByAll + companyId + "_" + where;
+            DataTable dt = null;
+            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            {
+                dt = dal.getCourseClassByAll(companyId, where);
+                System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
+            }
+            else
+            {
+                dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
+            }
+            return dt;
+        }
+    }
+}

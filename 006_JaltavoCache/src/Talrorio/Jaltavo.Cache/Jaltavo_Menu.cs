@@ -1,0 +1,43 @@
+using System;
+using System.Data;
+
+namespace Jaltavo.Cache
+{
+    public class Jaltavo_Menu:Jaltavo.Config.Global
+    {
+        private Jaltavo.IDAL.IJaltavo_Menu dal = Jaltavo.DataFactory.DataAccess.Create_Jaltavo_Menu();
+        string CacheKey = "";
+
+        public DataTable getMenuByAll(string where)
+        {
+            CacheKey = Jaltavo.Config.CacheKey.IJaltavo_Menu_getMenuByAll + where;
+            DataTable dt = null;
+            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            {
+                dt = dal.getMenuByAll(where);
+                System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
+            }
+            else
+            {
+                dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
+            }
+            return dt;
+        }
+
+        public DataSet getMenuByRole(int rId, string where)
+        {
+            CacheKey = Jaltavo.Config.CacheKey.IJaltavo_Menu_getMenuByRole + rId.ToString() + "_" + where;
+            DataSet dt = null;
+            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            {
+                dt = dal.getMenuByRole(rId, where);
+                System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
+            }
+            else
+            {
+                dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            }
+            return dt;
+        }
+    }
+}
