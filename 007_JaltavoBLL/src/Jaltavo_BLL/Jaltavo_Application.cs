@@ -115,7 +115,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getApplicationByAll(pageIndex, pageSize, ref rows, where);
+            return dal.getApplicationByAll(pageIndex, pageSize, out rows, where);
 
         }
 

@@ -185,7 +185,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getClassByAll(pageIndex, pageSize, ref rows, companyId, where);
+            return dal.getClassByAll(pageIndex, pageSize, out rows, companyId, where);
 
         }
 
@@ -299,7 +299,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCassesUserByCId(pageIndex, pageSize, ref rows, companyId, cId, where);
+            return dal.getCassesUserByCId(pageIndex, pageSize, out rows, companyId, cId, where);
 
         }
 

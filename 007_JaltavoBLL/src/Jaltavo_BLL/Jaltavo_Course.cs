@@ -202,7 +202,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourseByAll(pageIndex, pageSize, ref rows, companyId, where);
+            return dal.getCourseByAll(pageIndex, pageSize, out rows, companyId, where);
 
         }
 
@@ -442,7 +442,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourse_WareByAll(pageIndex, pageSize, ref rows, cId, companyId, where);
+            return dal.getCourse_WareByAll(pageIndex, pageSize, out rows, cId, companyId, where);
 
         }
 
@@ -522,7 +522,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourse_UserByAll(pageIndex, pageSize, ref rows, companyId, cId, where);
+            return dal.getCourse_UserByAll(pageIndex, pageSize, out rows, companyId, cId, where);
 
         }
 
@@ -574,7 +574,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourseAndWareByCId(pageIndex, pageSize, ref rows, cId, companyId);
+            return dal.getCourseAndWareByCId(pageIndex, pageSize, out rows, cId, companyId);
 
         }
 

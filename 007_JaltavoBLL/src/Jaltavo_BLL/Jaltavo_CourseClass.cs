@@ -163,7 +163,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourseClassByAll(pageIndex, pageSize, ref rows, companyId, where);
+            return dal.getCourseClassByAll(pageIndex, pageSize, out rows, companyId, where);
 
         }
 

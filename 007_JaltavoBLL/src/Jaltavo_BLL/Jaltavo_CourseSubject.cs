@@ -163,7 +163,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourseSubjectByAll(pageIndex, pageSize, ref rows, companyId, where);
+            return dal.getCourseSubjectByAll(pageIndex, pageSize, out rows, companyId, where);
 
         }
 

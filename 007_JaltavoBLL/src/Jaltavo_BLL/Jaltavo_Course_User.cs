@@ -53,7 +53,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourse_UserByUId(pageIndex, pageSize, ref rows, uId, companyId, where);
+            return dal.getCourse_UserByUId(pageIndex, pageSize, out rows, uId, companyId, where);
 
         }
 
@@ -85,7 +85,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourse_UserWareByAll(pageIndex, pageSize, ref rows, cId, companyId, uId, where);
+            return dal.getCourse_UserWareByAll(pageIndex, pageSize, out rows, cId, companyId, uId, where);
 
         }
 
@@ -113,7 +113,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.addCourseComment(cId, companyId, uId, ccComment, ref rows);
+            return dal.addCourseComment(cId, companyId, uId, ccComment, out rows);
 
         }
 
@@ -165,7 +165,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getCourseByIdAndComment(pageIndex, pageSize, ref rows, companyId, cId);
+            return dal.getCourseByIdAndComment(pageIndex, pageSize, out rows, companyId, cId);
 
         }
 

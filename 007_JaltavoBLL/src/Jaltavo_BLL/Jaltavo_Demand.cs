@@ -53,7 +53,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getDemandByAll(pageIndex, pageSize, ref rows, companyId, type, where);
+            return dal.getDemandByAll(pageIndex, pageSize, out rows, companyId, type, where);
 
         }
 
@@ -203,7 +203,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getDemandByIdAndComment(pageIndex, pageSize, ref rows, companyId, dId);
+            return dal.getDemandByIdAndComment(pageIndex, pageSize, out rows, companyId, dId);
 
         }
 
@@ -279,7 +279,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.addDemandComment(companyId, dId, uId, dcContext, ref rows);
+            return dal.addDemandComment(companyId, dId, uId, dcContext, out rows);
 
         }
 

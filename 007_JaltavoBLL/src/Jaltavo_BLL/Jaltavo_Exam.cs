@@ -219,7 +219,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getExamByAll(pageIndex, pageSize, ref rows, companyId, where);
+            return dal.getExamByAll(pageIndex, pageSize, out rows, companyId, where);
 
         }
 
@@ -303,7 +303,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getExam_UserByAll(pageIndex, pageSize, ref rows, companyId, eId, where);
+            return dal.getExam_UserByAll(pageIndex, pageSize, out rows, companyId, eId, where);
 
         }
 

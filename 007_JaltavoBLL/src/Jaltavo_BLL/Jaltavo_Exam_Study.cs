@@ -53,7 +53,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getExamStudyMarkByUId(pageIndex, pageSize, ref rows, uId, companyId, where);
+            return dal.getExamStudyMarkByUId(pageIndex, pageSize, out rows, uId, companyId, where);
 
         }
 
@@ -109,7 +109,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getExamStudyMarkHandByTeacher(pageIndex, pageSize, ref rows, uId, companyId, where);
+            return dal.getExamStudyMarkHandByTeacher(pageIndex, pageSize, out rows, uId, companyId, where);
 
         }
 
@@ -201,7 +201,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getExamStudyByAll(pageIndex, pageSize, ref rows, companyId, where);
+            return dal.getExamStudyByAll(pageIndex, pageSize, out rows, companyId, where);
 
         }
 
@@ -257,7 +257,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getExamStudyPerformanceByAll(pageIndex, pageSize, ref rows, companyId, eId, pId, where);
+            return dal.getExamStudyPerformanceByAll(pageIndex, pageSize, out rows, companyId, eId, pId, where);
 
         }
 
@@ -313,7 +313,7 @@ namespace Jaltavo.BLL
 
         {
 
-            return dal.getExamStudyLackExamByAll(pageIndex, pageSize, ref rows, companyId, where);
+            return dal.getExamStudyLackExamByAll(pageIndex, pageSize, out rows, companyId, where);
 
         }
 

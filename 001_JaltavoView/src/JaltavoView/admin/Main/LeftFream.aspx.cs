@@ -2,7 +2,6 @@ using System;
 using a;
 using Jaltavo.BLL;
 using Jaltavo.Command;
-using Jaltavo.Config.User;
 using Jaltavo.Entity;
 
 namespace Jaltavo.Web.Admin.Main

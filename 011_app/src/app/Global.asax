@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="Jaltavo.Web.Global" %>
