@@ -44,3 +44,43 @@ INSERT INTO wxt_company (companyId, cName) VALUES (1, 'Jaltavo');
 INSERT INTO wxt_role (rId, companyId, rName, rType) VALUES (1, 1, '学员', 1), (2, 1, '教师', 2), (3, 1, '管理员', 3);
 INSERT INTO wxt_user (uId, companyId, uName, uPwd, uNameReal, rId) VALUES (1, 1, 'admin', UPPER(MD5('jaltavo')), '系统管理员', 3);
 INSERT INTO wxt_style (sId, companyId, sName, sStyle, sIUse) VALUES (1, 1, '默认风格', 'Default', 1);
+
+-- 班级（用户所在班级见 wxt_user.cId）
+CREATE TABLE wxt_classes (
+  cId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  cName VARCHAR(100) NOT NULL,
+  uId INT NOT NULL DEFAULT 0,
+  uId_Teacher INT NOT NULL DEFAULT 0,
+  cComment TEXT,
+  cDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 考试
+CREATE TABLE wxt_exam (
+  eId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  uId INT NOT NULL DEFAULT 0,
+  pId INT NOT NULL DEFAULT 0,
+  ecId INT NOT NULL DEFAULT 0,
+  esId INT NOT NULL DEFAULT 0,
+  eName VARCHAR(200) NOT NULL,
+  eCost DECIMAL(10,2) NOT NULL DEFAULT 0,
+  eCostRaw DECIMAL(10,2) NOT NULL DEFAULT 0,
+  eTeacherId INT NOT NULL DEFAULT 0,
+  eStart DATETIME NULL,
+  eEnd DATETIME NULL,
+  eExamTime INT NOT NULL DEFAULT 0,
+  eCredit INT NOT NULL DEFAULT 0,
+  eIsShowType INT NOT NULL DEFAULT 0,
+  eIsSubmitLimit INT NOT NULL DEFAULT 0,
+  eIsSeleLimit INT NOT NULL DEFAULT 0,
+  eIsPlanLimit INT NOT NULL DEFAULT 0,
+  eIsSendMsg INT NOT NULL DEFAULT 0,
+  eIsNetLimit INT NOT NULL DEFAULT 0,
+  eIsMakeUp INT NOT NULL DEFAULT 0,
+  eIsPrivate INT NOT NULL DEFAULT 0,
+  eIsShow INT NOT NULL DEFAULT 1,
+  eComment TEXT,
+  eDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
