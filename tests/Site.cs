@@ -9,6 +9,8 @@ using System.Web.Hosting;
 using MySql.Data.MySqlClient;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Jaltavo.Tests
 {
     /// <summary>
@@ -80,6 +82,7 @@ namespace Jaltavo.Tests
         /// <summary>Runs SQL on the test database (for setting up rows a test needs).</summary>
         public static object Sql(string sql)
         {
+            if (Host == null) return null;
             using (MySqlConnection conn = new MySqlConnection(Db + ";Database=" + TestDb))
             {
                 conn.Open();
@@ -204,6 +207,7 @@ namespace Jaltavo.Tests
         public override string GetUriPath() { return page; }
         public override string GetFilePath() { return page; }
         public override string GetPathInfo() { return ""; }
+        public override string GetRawUrl() { string q = GetQueryString(); return q == "" ? page : page + "?" + q; }
         public override string GetFilePathTranslated() { return Path.Combine(GetAppPathTranslated(), page.Substring(1)); }
         public override string GetRemoteAddress() { return "127.0.0.1"; }
 

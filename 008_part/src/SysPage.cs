@@ -46,8 +46,7 @@ namespace Jaltavo.Config
             if (!isAdmin)
             {
                 FormsAuthentication.SignOut();
-                FormsAuthentication.RedirectToLoginPage();
-                HttpContext.Current.Response.End();
+                HttpContext.Current.Response.Redirect(FormsAuthentication.LoginUrl + NativeLoader.Decode("PwBSAGUAdAB1AHIAbgBVAHIAbAA9AA==") + HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl), true);
                 return;
             }
             base.OnPreInit(e);
