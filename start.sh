@@ -56,4 +56,7 @@ http {
 }
 CONF
 if [ -f "$RUN/nginx.pid" ] && kill -0 "$(cat "$RUN/nginx.pid")" 2>/dev/null; then nginx -c "$RUN/nginx.conf" -s reload; else nginx -c "$RUN/nginx.conf"; fi
+if ! pgrep -f "RecordService.exe" >/dev/null; then
+  mono "$ROOT/stubs/RecordService/bin/Debug/RecordService.exe" >"$RUN/record.log" 2>&1 &
+fi
 echo "http://127.0.0.1:8080/"
