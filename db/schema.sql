@@ -84,3 +84,171 @@ CREATE TABLE wxt_exam (
   eComment TEXT,
   eDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 ) DEFAULT CHARSET=utf8mb4;
+
+-- 考试、阅卷、需求、答疑
+-- 考试的考生
+CREATE TABLE wxt_exam_user (
+  euId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  eId INT NOT NULL,
+  uId INT NOT NULL,
+  euDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 站内消息（uId_Send 发送人）
+CREATE TABLE wxt_message (
+  mId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  mTitle VARCHAR(200) NOT NULL,
+  mContext TEXT,
+  uId_Send INT NOT NULL DEFAULT 0,
+  mType INT NOT NULL DEFAULT 0,
+  mDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 消息收件人（mrIsRead：0 未读，1 已读）
+CREATE TABLE wxt_message_receive (
+  mrId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  mId INT NOT NULL,
+  uId_Receive INT NOT NULL,
+  uReal_Receive VARCHAR(50) NOT NULL DEFAULT '',
+  mrIsRead INT NOT NULL DEFAULT 0
+) DEFAULT CHARSET=utf8mb4;
+
+-- 试卷
+CREATE TABLE wxt_paper (
+  pId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  uId INT NOT NULL DEFAULT 0,
+  pcId INT NOT NULL DEFAULT 0,
+  pName VARCHAR(200) NOT NULL,
+  pType INT NOT NULL DEFAULT 0,
+  sId INT NOT NULL DEFAULT 0,
+  pFraction INT NOT NULL DEFAULT 0,
+  pFractionPass INT NOT NULL DEFAULT 0,
+  pCount INT NOT NULL DEFAULT 0,
+  pComment TEXT,
+  pIsMess INT NOT NULL DEFAULT 0,
+  pIsShow INT NOT NULL DEFAULT 1,
+  pDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 题型（全站共用；qtIsMarkHand：1 需人工阅卷）
+CREATE TABLE wxt_questions_type (
+  qtId INT AUTO_INCREMENT PRIMARY KEY,
+  qtName VARCHAR(50) NOT NULL,
+  qtIsMarkHand INT NOT NULL DEFAULT 0
+) DEFAULT CHARSET=utf8mb4;
+INSERT INTO wxt_questions_type (qtId, qtName, qtIsMarkHand) VALUES (1, '单选题', 0), (2, '多选题', 0), (3, '判断题', 0), (4, '填空题', 0), (5, '问答题', 1);
+
+-- 试题
+CREATE TABLE wxt_questions (
+  qId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  uId INT NOT NULL DEFAULT 0,
+  qtId INT NOT NULL,
+  qcId INT NOT NULL DEFAULT 0,
+  qContext TEXT,
+  qItems TEXT,
+  qSolutNum INT NOT NULL DEFAULT 0,
+  qAnswerNum INT NOT NULL DEFAULT 0,
+  qSolution TEXT,
+  qPoint TEXT,
+  qLevel INT NOT NULL DEFAULT 0,
+  qIsShow INT NOT NULL DEFAULT 1,
+  qDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 试卷题目（pqFraction：该题分值）
+CREATE TABLE wxt_paper_questions (
+  pqId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  pId INT NOT NULL,
+  qId INT NOT NULL,
+  qtId INT NOT NULL,
+  pqFraction INT NOT NULL DEFAULT 0
+) DEFAULT CHARSET=utf8mb4;
+
+-- 学员考卷（esSeeepTime：用时秒数；esIsMark：0 待人工阅卷，1 已阅卷）
+CREATE TABLE wxt_exam_study (
+  esId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  eId INT NOT NULL,
+  pId INT NOT NULL,
+  uId INT NOT NULL,
+  cId INT NOT NULL DEFAULT 0,
+  guId VARCHAR(36) NOT NULL DEFAULT '',
+  esScore INT NOT NULL DEFAULT 0,
+  esSweepCount INT NOT NULL DEFAULT 0,
+  esSeeepTime INT NOT NULL DEFAULT 0,
+  esType INT NOT NULL DEFAULT 0,
+  esIsMark INT NOT NULL DEFAULT 1,
+  esDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 考卷每题的作答、评判、得分与评语
+CREATE TABLE wxt_exam_study_answer (
+  esaId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  esId INT NOT NULL,
+  qId INT NOT NULL,
+  esaAnswer TEXT,
+  esaResult INT NOT NULL DEFAULT 0,
+  esaScore INT NOT NULL DEFAULT 0,
+  esaComment TEXT
+) DEFAULT CHARSET=utf8mb4;
+
+-- 需求（讨论培训交流）
+CREATE TABLE wxt_demand (
+  dId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  uId INT NOT NULL,
+  dTitle VARCHAR(200) NOT NULL,
+  dContext TEXT,
+  dType INT NOT NULL DEFAULT 0,
+  dDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 需求评论
+CREATE TABLE wxt_demand_comment (
+  dcId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  dId INT NOT NULL,
+  uId INT NOT NULL,
+  dcContext TEXT,
+  dcDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 课程答疑室（aType：0 启用，1 禁用）
+CREATE TABLE wxt_answers (
+  aId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  cId INT NOT NULL,
+  aType INT NOT NULL DEFAULT 0,
+  aDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 答疑室在线用户
+CREATE TABLE wxt_answers_user (
+  auId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  aId INT NOT NULL,
+  uId INT NOT NULL,
+  uReal VARCHAR(50) NOT NULL DEFAULT '',
+  auDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
+
+-- 答疑室聊天记录（receive_uId 为 0 时发给所有人；amType 0：进入、退出提示）
+CREATE TABLE wxt_answers_msg (
+  amId INT AUTO_INCREMENT PRIMARY KEY,
+  companyId INT NOT NULL,
+  aId INT NOT NULL,
+  send_uId INT NOT NULL,
+  send_uReal VARCHAR(50) NOT NULL DEFAULT '',
+  receive_uId INT NOT NULL DEFAULT 0,
+  receive_uReal VARCHAR(50) NOT NULL DEFAULT '',
+  amComment TEXT,
+  amType INT NOT NULL DEFAULT 0,
+  amDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
