@@ -251,6 +251,7 @@ CREATE TABLE wxt_answers_msg (
   amComment TEXT,
   amType INT NOT NULL DEFAULT 0,
   amDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) DEFAULT CHARSET=utf8mb4;
 
 -- 课程、课件、班级
 -- 课程分类（ccOrder：排序，ccIsFront：前台显示）
