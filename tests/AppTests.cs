@@ -160,5 +160,26 @@ namespace Jaltavo.Tests
             });
             Assert.Equal(new[] { "before", "before", "after", "direct" }, r);
         }
+
+        [Fact]
+        public void HomeDataCountsTheCompanysAndTheUsersRows()
+        {
+            string r = Site.Run(() =>
+            {
+                int co = Id("insert into wxt_company(cName) values('homeT')");
+                int u = Id("insert into wxt_user(companyId,uName,uPwd,uNameReal,rId) values(" + co + ",'homeTu','','学员',1)");
+                int t = Id("insert into wxt_user(companyId,uName,uPwd,uNameReal,rId) values(" + co + ",'homeTt','','老师',2)");
+                int c = Id("insert into wxt_course(companyId,cName) values(" + co + ",'homeTc')"), e = Id("insert into wxt_exam(companyId,eName,eTeacherId) values(" + co + ",'homeTe'," + t + ")");
+                MySQLHelp.ExecuteNonQuery("insert into wxt_course(companyId,cName) values(" + co + ",'homeTc2');insert into wxt_course_user(companyId,cId,uId) values(" + co + "," + c + "," + u + ");"
+                    + "insert into wxt_exam_user(companyId,eId,uId) values(" + co + "," + e + "," + u + ");insert into wxt_exam_study(companyId,eId,pId,uId,esIsMark) values(" + co + "," + e + ",0," + u + ",0);"
+                    + "insert into wxt_notify(companyId,nTitle) values(" + co + ",'旧'),(" + co + ",'新');insert into wxt_news(companyId,nTitle) values(" + co + ",'homeTn');"
+                    + "insert into wxt_message(companyId,mTitle) values(" + co + ",'m');insert into wxt_message_receive(companyId,mId,uId_Receive) values(" + co + ",LAST_INSERT_ID()," + u + ")");
+                var b = new Jaltavo.BLL.Jaltavo_AppHome();
+                DataSet bi = b.getBaseInfoHomeData(co, u), ed = b.getEducationHomeData(co, u), ex = b.getExamHomeData(co, u), mark = b.getExamHomeData(co, t);
+                return string.Join(",", bi.Tables[0].Rows[0].ItemArray) + "|" + bi.Tables[1].Rows[0]["nTitle"] + "|" + string.Join(",", ed.Tables[0].Rows[0].ItemArray) + "|" + Names(ed.Tables[1], "cName")
+                    + "|" + string.Join(",", ex.Tables[0].Rows[0].ItemArray) + "|" + Names(ex.Tables[1], "eName") + "|" + mark.Tables[0].Rows[0]["markCount"] + "|" + Names(b.getNewsHomeData(co), "nTitle");
+            });
+            Assert.Equal("2,0,2,1|新|2,1|homeTc|1,1,0|homeTe|1|homeTn", r);
+        }
     }
 }
