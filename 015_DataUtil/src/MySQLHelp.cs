@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using MySql.Data.MySqlClient;
 
@@ -53,6 +54,16 @@ namespace Jaltavo.DataUtil
         public static DataTable ExecuteDataTable(string sql)
         {
             return main.Query(sql).Tables[0];
+        }
+
+        /// <summary>
+        /// 分页查询：pageIndex 从1开始（小于1按1），rows 为全部匹配行数
+        /// </summary>
+        public static DataTable ExecutePage(int pageIndex, int pageSize, out int rows, string columns, string fromWhere, string order)
+        {
+            if (pageIndex < 1) pageIndex = 1;
+            rows = Convert.ToInt32(ExecuteScalar("select count(*)" + fromWhere));
+            return ExecuteDataTable(columns + fromWhere + order + " limit " + (pageIndex - 1) * pageSize + "," + pageSize);
         }
 
         protected int NonQuery(string sql)

@@ -38,12 +38,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getApplicationByAll(int pageIndex, int pageSize, out int rows, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*) from wxt_application where 1=1" + where));
-            string strSQL = "";
-            strSQL += "select * from wxt_application where 1=1" + where;
-            strSQL += " order by aId limit " + (pageIndex - 1) * pageSize + "," + pageSize;
-            return MySQLHelp.ExecuteDataTable(strSQL);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", " from wxt_application where 1=1" + where, " order by aId");
         }
 
         /// <summary>

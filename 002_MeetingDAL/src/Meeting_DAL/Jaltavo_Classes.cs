@@ -56,10 +56,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getClassByAll(int pageIndex, int pageSize, out int rows, int companyId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " where companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strFrom + strWhere));
-            return MySQLHelp.ExecuteDataTable("select *" + strFrom + strWhere + " order by cId limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", strFrom + strWhere, " order by cId");
         }
 
         /// <summary>
@@ -95,10 +93,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getCassesUserByCId(int pageIndex, int pageSize, out int rows, int companyId, int cId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from wxt_user where companyId=" + companyId + " and cId=" + cId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            return MySQLHelp.ExecuteDataTable("select uId,companyId,uName,uNameReal,rId,cId,uPost,uImg,uIsShow,uLoginTime,uRegisterTime" + strWhere + " order by uId limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select uId,companyId,uName,uNameReal,rId,cId,uPost,uImg,uIsShow,uLoginTime,uRegisterTime", strWhere, " order by uId");
         }
     }
 }

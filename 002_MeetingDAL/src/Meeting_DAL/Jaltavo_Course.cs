@@ -52,10 +52,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getCourseByAll(int pageIndex, int pageSize, out int rows, int companyId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " where companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strFrom + strWhere));
-            return MySQLHelp.ExecuteDataTable("select *" + strFrom + strWhere + " order by cId desc limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", strFrom + strWhere, " order by cId desc");
         }
 
         /// <summary>
@@ -117,10 +115,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getCourse_WareByAll(int pageIndex, int pageSize, out int rows, int cId, int companyId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from wxt_course_ware where cId=" + cId + " and companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            return MySQLHelp.ExecuteDataTable("select *" + strWhere + " order by cwOrder,cwId limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", strWhere, " order by cwOrder,cwId");
         }
 
         /// <summary>
@@ -152,10 +148,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getCourse_UserByAll(int pageIndex, int pageSize, out int rows, int companyId, int cId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from (select cu.*,u.uName,u.uNameReal from wxt_course_user cu join wxt_user u on u.uId=cu.uId) t where cId=" + cId + " and companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            return MySQLHelp.ExecuteDataTable("select *" + strWhere + " order by ucId limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", strWhere, " order by ucId");
         }
 
         /// <summary>

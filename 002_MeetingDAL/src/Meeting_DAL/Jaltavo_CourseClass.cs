@@ -52,10 +52,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getCourseClassByAll(int pageIndex, int pageSize, out int rows, int companyId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " where companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*) from wxt_courseclass" + strWhere));
-            return MySQLHelp.ExecuteDataTable("select * from wxt_courseclass" + strWhere + " order by ccOrder,ccId limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", " from wxt_courseclass" + strWhere, " order by ccOrder,ccId");
         }
 
         /// <summary>

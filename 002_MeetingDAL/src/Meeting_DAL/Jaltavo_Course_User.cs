@@ -13,10 +13,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getCourse_UserByUId(int pageIndex, int pageSize, out int rows, int uId, int companyId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from (select k.*,cu.ucId,cu.ucDateTime from wxt_course_user cu join (" + Jaltavo_Course.strCourse + ") k on k.cId=cu.cId where cu.uId=" + uId + ") t where companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            return MySQLHelp.ExecuteDataTable("select *" + strWhere + " order by ucId desc limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", strWhere, " order by ucId desc");
         }
 
         /// <summary>
@@ -24,11 +22,9 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getCourse_UserWareByAll(int pageIndex, int pageSize, out int rows, int cId, int companyId, int uId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from wxt_course_ware where cId=" + cId + " and companyId=" + companyId;
             strWhere += " and exists (select 1 from wxt_course_user cu where cu.cId=" + cId + " and cu.uId=" + uId + " and cu.companyId=" + companyId + ")" + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            return MySQLHelp.ExecuteDataTable("select *" + strWhere + " order by cwOrder,cwId limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", strWhere, " order by cwOrder,cwId");
         }
 
         /// <summary>

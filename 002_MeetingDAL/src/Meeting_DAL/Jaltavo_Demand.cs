@@ -19,11 +19,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getDemandByAll(int pageIndex, int pageSize, out int rows, int companyId, int type, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = DemandFrom + " where d.dType=" + type + " and d.companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            strSQL = DemandColumns + strWhere + " order by d.dId desc limit " + (pageIndex - 1) * pageSize + "," + pageSize;
-            return MySQLHelp.ExecuteDataTable(strSQL);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, DemandColumns, strWhere, " order by d.dId desc");
         }
 
         /// <summary>

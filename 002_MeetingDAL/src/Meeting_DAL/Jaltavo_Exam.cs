@@ -61,11 +61,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamByAll(int pageIndex, int pageSize, out int rows, int companyId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from wxt_exam e where e.companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            strSQL = "select e.*" + strWhere + " order by e.eId desc limit " + (pageIndex - 1) * pageSize + "," + pageSize;
-            return MySQLHelp.ExecuteDataTable(strSQL);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select e.*", strWhere, " order by e.eId desc");
         }
 
         /// <summary>
@@ -107,11 +104,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExam_UserByAll(int pageIndex, int pageSize, out int rows, int companyId, int eId, string where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from wxt_exam_user eu inner join wxt_user u on u.uId=eu.uId where eu.eId=" + eId + " and eu.companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            strSQL = "select eu.euId,eu.companyId,eu.eId,eu.uId,eu.euDateTime,u.uName,u.uNameReal" + strWhere + " order by eu.euId limit " + (pageIndex - 1) * pageSize + "," + pageSize;
-            return MySQLHelp.ExecuteDataTable(strSQL);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select eu.euId,eu.companyId,eu.eId,eu.uId,eu.euDateTime,u.uName,u.uNameReal", strWhere, " order by eu.euId");
         }
 
         /// <summary>

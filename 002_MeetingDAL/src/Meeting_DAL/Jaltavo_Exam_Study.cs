@@ -19,7 +19,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamStudyMarkByUId(int pageIndex, int pageSize, out int rows, int uId, int companyId, string where)
         {
-            return Page(pageIndex, pageSize, out rows, StudyColumns, StudyFrom + " where s.uId=" + uId + " and s.companyId=" + companyId + where, " order by s.esId desc");
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, StudyColumns, StudyFrom + " where s.uId=" + uId + " and s.companyId=" + companyId + where, " order by s.esId desc");
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamStudyMarkHandByTeacher(int pageIndex, int pageSize, out int rows, int uId, int companyId, string where)
         {
-            return Page(pageIndex, pageSize, out rows, "select s.esId,s.eId,s.pId,s.uId,u.uNameReal,e.eName,s.esSweepCount,s.esSeeepTime,s.esDateTime",
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select s.esId,s.eId,s.pId,s.uId,u.uNameReal,e.eName,s.esSweepCount,s.esSeeepTime,s.esDateTime",
                 StudyFrom + " where e.eTeacherId=" + uId + " and s.esIsMark=0 and s.companyId=" + companyId + where, " order by s.esId");
         }
 
@@ -71,7 +71,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamStudyByAll(int pageIndex, int pageSize, out int rows, int companyId, string where)
         {
-            return Page(pageIndex, pageSize, out rows, StudyColumns, StudyFrom + " where s.companyId=" + companyId + where, " order by s.esId desc");
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, StudyColumns, StudyFrom + " where s.companyId=" + companyId + where, " order by s.esId desc");
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamStudyPerformanceByAll(int pageIndex, int pageSize, out int rows, int companyId, int eId, int pId, string where)
         {
-            return Page(pageIndex, pageSize, out rows, StudyColumns, StudyFrom + " where s.eId=" + eId + " and s.pId=" + pId + " and s.companyId=" + companyId + where, " order by s.esScore desc,s.esId");
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, StudyColumns, StudyFrom + " where s.eId=" + eId + " and s.pId=" + pId + " and s.companyId=" + companyId + where, " order by s.esScore desc,s.esId");
         }
 
         /// <summary>
@@ -108,16 +108,7 @@ namespace Jaltavo.DataMySql
         {
             string strWhere = " from wxt_exam_user eu inner join wxt_user u on u.uId=eu.uId inner join wxt_exam e on e.eId=eu.eId";
             strWhere += " where eu.companyId=" + companyId + " and e.eEnd<now() and not exists (select 1 from wxt_exam_study s where s.eId=eu.eId and s.uId=eu.uId)" + where;
-            return Page(pageIndex, pageSize, out rows, "select eu.euId,eu.eId,eu.uId,u.uNameReal,e.eName,e.eStart,e.eEnd", strWhere, " order by eu.euId desc");
-        }
-
-        // 分页：rows 为全部匹配行数
-        private DataTable Page(int pageIndex, int pageSize, out int rows, string columns, string fromWhere, string order)
-        {
-            if (pageIndex < 1) pageIndex = 1;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + fromWhere));
-            strSQL = columns + fromWhere + order + " limit " + (pageIndex - 1) * pageSize + "," + pageSize;
-            return MySQLHelp.ExecuteDataTable(strSQL);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select eu.euId,eu.eId,eu.uId,u.uNameReal,e.eName,e.eStart,e.eEnd", strWhere, " order by eu.euId desc");
         }
 
         // 考卷（表0）及其各题、分值、学员作答（表1）

@@ -110,10 +110,8 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getWareByAll(int pageIndex, int pageSize, ref int rows, int wfId, int companyId, String where)
         {
-            if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from wxt_ware where wfId=" + wfId + " and companyId=" + companyId + where;
-            rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            return MySQLHelp.ExecuteDataTable("select *" + strWhere + " order by wId limit " + (pageIndex - 1) * pageSize + "," + pageSize);
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select *", strWhere, " order by wId");
         }
 
         /// <summary>
