@@ -59,4 +59,5 @@ if [ -f "$RUN/nginx.pid" ] && kill -0 "$(cat "$RUN/nginx.pid")" 2>/dev/null; the
 if ! pgrep -f "RecordService.exe" >/dev/null; then
   mono "$ROOT/stubs/RecordService/bin/Debug/RecordService.exe" >"$RUN/record.log" 2>&1 &
 fi
+for i in $(seq 60); do curl -sf -o /dev/null http://127.0.0.1:8080/Main/VerifyCode.aspx && break; sleep 1; done
 echo "http://127.0.0.1:8080/"
