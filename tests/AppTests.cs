@@ -166,7 +166,7 @@ namespace Jaltavo.Tests
         {
             string r = Site.Run(() =>
             {
-                int co = Id("insert into wxt_company(cName) values('homeT')");
+                int co = Id("insert into wxt_company(companyId,cName) values(7001,'homeT')");
                 int u = Id("insert into wxt_user(companyId,uName,uPwd,uNameReal,rId) values(" + co + ",'homeTu','','学员',1)");
                 int t = Id("insert into wxt_user(companyId,uName,uPwd,uNameReal,rId) values(" + co + ",'homeTt','','老师',2)");
                 int c = Id("insert into wxt_course(companyId,cName) values(" + co + ",'homeTc')"), e = Id("insert into wxt_exam(companyId,eName,eTeacherId) values(" + co + ",'homeTe'," + t + ")");
