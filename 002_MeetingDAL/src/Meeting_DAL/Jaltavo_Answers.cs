@@ -8,14 +8,12 @@ namespace Jaltavo.DataMySql
     //持久层接口实现类-课程答疑室
     public class Jaltavo_Answers : IJaltavo_Answers
     {
-        private string strSQL = "";
-
         /// <summary>
         /// 取课程的答疑室（没有时先建一个）
         /// </summary>
         public DataTable getAnswersByCId(int cId, int companyId)
         {
-            strSQL = "";
+            string strSQL = "";
             strSQL += "insert into wxt_answers(companyId,cId) select " + companyId + "," + cId + " from dual";
             strSQL += " where not exists (select 1 from wxt_answers where cId=" + cId + " and companyId=" + companyId + ");";
             strSQL += "select * from wxt_answers where cId=" + cId + " and companyId=" + companyId;
@@ -54,7 +52,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataSet getAllUserAndMsg(int aId, int companyId, int uId)
         {
-            strSQL = "select * from wxt_answers_user where aId=" + aId + " and companyId=" + companyId + " order by auId;";
+            string strSQL = "select * from wxt_answers_user where aId=" + aId + " and companyId=" + companyId + " order by auId;";
             strSQL += "select * from wxt_answers_msg where aId=" + aId + " and companyId=" + companyId;
             strSQL += " and (receive_uId=0 or receive_uId=" + uId + " or send_uId=" + uId + ") order by amId";
             return MySQLHelp.ExecuteDataSet(strSQL);
@@ -65,14 +63,14 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int setAnswersLock(int cId, int aId, int companyId, int aType)
         {
-            strSQL = "update wxt_answers set aType=" + aType + " where aId=" + aId + " and cId=" + cId + " and companyId=" + companyId;
+            string strSQL = "update wxt_answers set aType=" + aType + " where aId=" + aId + " and cId=" + cId + " and companyId=" + companyId;
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
 
         // 写一条聊天记录（strBefore：同一批先执行的SQL），返回其ID
         private int addMsg(string strBefore, int aId, int companyId, int send_uId, string send_uReal, int receive_uId, string receive_uReal, string amComment, int amType)
         {
-            strSQL = strBefore;
+            string strSQL = strBefore;
             strSQL += "insert into wxt_answers_msg(companyId,aId,send_uId,send_uReal,receive_uId,receive_uReal,amComment,amType)";
             strSQL += " values(" + companyId + "," + aId + "," + send_uId + ",'" + MySQLHelp.Escape(send_uReal) + "'," + receive_uId + ",'" + MySQLHelp.Escape(receive_uReal) + "','" + MySQLHelp.Escape(amComment) + "'," + amType + ");";
             strSQL += " select LAST_INSERT_ID();";

@@ -8,8 +8,6 @@ namespace Jaltavo.DataMySql
     //持久层接口实现类-需求（讨论培训交流）及评论
     public class Jaltavo_Demand : IJaltavo_Demand
     {
-        private string strSQL = "";
-
         // 需求连同发布人姓名及评论数（d 需求，u 发布人）
         private const string DemandColumns = "select d.*,u.uNameReal,(select count(*) from wxt_demand_comment c where c.dId=d.dId and c.companyId=d.companyId) as dCommentCount";
         private const string DemandFrom = " from wxt_demand d inner join wxt_user u on u.uId=d.uId";
@@ -28,7 +26,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getDemandByAll(int companyId, int type, string where)
         {
-            strSQL = DemandColumns + DemandFrom + " where d.dType=" + type + " and d.companyId=" + companyId + where + " order by d.dId desc";
+            string strSQL = DemandColumns + DemandFrom + " where d.dType=" + type + " and d.companyId=" + companyId + where + " order by d.dId desc";
             return MySQLHelp.ExecuteDataTable(strSQL);
         }
 
@@ -37,7 +35,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getDemandById(int dId, int companyId, string where)
         {
-            strSQL = DemandColumns + DemandFrom + " where d.dId=" + dId + " and d.companyId=" + companyId + where;
+            string strSQL = DemandColumns + DemandFrom + " where d.dId=" + dId + " and d.companyId=" + companyId + where;
             return MySQLHelp.ExecuteDataTable(strSQL);
         }
 
@@ -46,7 +44,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int deleteDemandById(int dId, int companyId)
         {
-            strSQL = "delete from wxt_demand_comment where dId=" + dId + " and companyId=" + companyId + ";";
+            string strSQL = "delete from wxt_demand_comment where dId=" + dId + " and companyId=" + companyId + ";";
             strSQL += "delete from wxt_demand where dId=" + dId + " and companyId=" + companyId;
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
@@ -56,7 +54,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int addDemand(int companyId, int uId, string dTitle, string dContext, int dType)
         {
-            strSQL = "";
+            string strSQL = "";
             strSQL += "insert into wxt_demand(companyId,uId,dTitle,dContext,dType)";
             strSQL += " values(" + companyId + "," + uId + ",'" + MySQLHelp.Escape(dTitle) + "','" + MySQLHelp.Escape(dContext) + "'," + dType + ");";
             strSQL += " select LAST_INSERT_ID();";
@@ -68,7 +66,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int updateDemand(int dId, int companyId, string dTitle, string dContext)
         {
-            strSQL = "update wxt_demand set dTitle='" + MySQLHelp.Escape(dTitle) + "',dContext='" + MySQLHelp.Escape(dContext) + "' where dId=" + dId + " and companyId=" + companyId;
+            string strSQL = "update wxt_demand set dTitle='" + MySQLHelp.Escape(dTitle) + "',dContext='" + MySQLHelp.Escape(dContext) + "' where dId=" + dId + " and companyId=" + companyId;
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
 
@@ -80,7 +78,7 @@ namespace Jaltavo.DataMySql
             if (pageIndex < 1) pageIndex = 1;
             string strWhere = " from wxt_demand_comment c inner join wxt_user u on u.uId=c.uId where c.dId=" + dId + " and c.companyId=" + companyId;
             rows = Convert.ToInt32(MySQLHelp.ExecuteScalar("select count(*)" + strWhere));
-            strSQL = DemandColumns + DemandFrom + " where d.dId=" + dId + " and d.companyId=" + companyId + ";";
+            string strSQL = DemandColumns + DemandFrom + " where d.dId=" + dId + " and d.companyId=" + companyId + ";";
             strSQL += "select c.*,u.uNameReal" + strWhere + " order by c.dcId limit " + (pageIndex - 1) * pageSize + "," + pageSize;
             return MySQLHelp.ExecuteDataSet(strSQL);
         }
@@ -99,7 +97,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int addDemandComment(int companyId, int dId, int uId, string dcContext, out int rows)
         {
-            strSQL = "";
+            string strSQL = "";
             strSQL += "insert into wxt_demand_comment(companyId,dId,uId,dcContext)";
             strSQL += " values(" + companyId + "," + dId + "," + uId + ",'" + MySQLHelp.Escape(dcContext) + "');";
             strSQL += " select LAST_INSERT_ID(),(select count(*) from wxt_demand_comment where dId=" + dId + " and companyId=" + companyId + ");";
@@ -113,7 +111,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int deleteDemandCommentById(int dcId, int companyId)
         {
-            strSQL = "delete from wxt_demand_comment where dcId=" + dcId + " and companyId=" + companyId;
+            string strSQL = "delete from wxt_demand_comment where dcId=" + dcId + " and companyId=" + companyId;
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
     }

@@ -8,14 +8,12 @@ namespace Jaltavo.DataMySql
     //持久层接口实现类-考试
     public class Jaltavo_Exam : IJaltavo_Exam
     {
-        private string strSQL = "";
-
         /// <summary>
         /// 添加考试，返回新考试ID
         /// </summary>
         public int addExam(int companyId, int uId, int pId, int ecId, int esId, string eName, decimal eCost, decimal eCostRaw, int eTeacherId, string eStart, string eEnd, int eExamTime, int eCredit, int eIsShowType, int eIsSubmitLimit, int eIsSeleLimit, int eIsPlanLimit, int eIsSendMsg, int eIsNetLimit, int eIsMakeUp, int eIsPrivate, int eIsShow, string eComment)
         {
-            strSQL = "";
+            string strSQL = "";
             strSQL += "insert into wxt_exam(companyId,uId,pId,ecId,esId,eName,eCost,eCostRaw,eTeacherId,eStart,eEnd,eExamTime,eCredit,eIsShowType,eIsSubmitLimit,eIsSeleLimit,eIsPlanLimit,eIsSendMsg,eIsNetLimit,eIsMakeUp,eIsPrivate,eIsShow,eComment)";
             strSQL += " values(" + companyId + "," + uId + "," + pId + "," + ecId + "," + esId + ",'" + MySQLHelp.Escape(eName) + "'," + Money(eCost) + "," + Money(eCostRaw) + "," + eTeacherId;
             strSQL += ",'" + MySQLHelp.Escape(eStart) + "','" + MySQLHelp.Escape(eEnd) + "'," + eExamTime + "," + eCredit + "," + eIsShowType + "," + eIsSubmitLimit + "," + eIsSeleLimit + "," + eIsPlanLimit;
@@ -29,7 +27,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int updateExamById(int eId, int companyId, int pId, int ecId, int esId, string eName, decimal eCost, decimal eCostRaw, int eTeacherId, string eStart, string eEnd, int eExamTime, int eCredit, int eIsShowType, int eIsSubmitLimit, int eIsSeleLimit, int eIsPlanLimit, int eIsSendMsg, int eIsNetLimit, int eIsMakeUp, int eIsPrivate, int eIsShow, string eComment)
         {
-            strSQL = "";
+            string strSQL = "";
             strSQL += "update wxt_exam set pId=" + pId + ",ecId=" + ecId + ",esId=" + esId + ",eName='" + MySQLHelp.Escape(eName) + "',eCost=" + Money(eCost) + ",eCostRaw=" + Money(eCostRaw);
             strSQL += ",eTeacherId=" + eTeacherId + ",eStart='" + MySQLHelp.Escape(eStart) + "',eEnd='" + MySQLHelp.Escape(eEnd) + "',eExamTime=" + eExamTime + ",eCredit=" + eCredit;
             strSQL += ",eIsShowType=" + eIsShowType + ",eIsSubmitLimit=" + eIsSubmitLimit + ",eIsSeleLimit=" + eIsSeleLimit + ",eIsPlanLimit=" + eIsPlanLimit + ",eIsSendMsg=" + eIsSendMsg;
@@ -43,7 +41,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int deleteExamById(int eId, int companyId)
         {
-            strSQL = "delete from wxt_exam where eId=" + eId + " and companyId=" + companyId;
+            string strSQL = "delete from wxt_exam where eId=" + eId + " and companyId=" + companyId;
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
 
@@ -52,7 +50,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamById(int eId, int companyId, string where)
         {
-            strSQL = "select e.* from wxt_exam e where e.eId=" + eId + " and e.companyId=" + companyId + where;
+            string strSQL = "select e.* from wxt_exam e where e.eId=" + eId + " and e.companyId=" + companyId + where;
             return MySQLHelp.ExecuteDataTable(strSQL);
         }
 
@@ -70,7 +68,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int deleteExamById(string[] eIds, int companyId)
         {
-            strSQL = "delete from wxt_exam where companyId=" + companyId + " and eId in (" + InList(eIds) + ")";
+            string strSQL = "delete from wxt_exam where companyId=" + companyId + " and eId in (" + InList(eIds) + ")";
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
 
@@ -79,7 +77,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int setExam_UserByEId(int eId, int uId, int companyId, string[] uIds, int eIsSendMsg, string MsgTitle, string MsgContext)
         {
-            strSQL = "";
+            string strSQL = "";
             foreach (string id in uIds)
             {
                 strSQL += "insert into wxt_exam_user(companyId,eId,uId) select " + companyId + "," + eId + ",'" + MySQLHelp.Escape(id) + "' from dual";
@@ -113,7 +111,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int deleteExam_UserById(int euId, int eId, int companyId)
         {
-            strSQL = "delete from wxt_exam_user where euId=" + euId + " and eId=" + eId + " and companyId=" + companyId;
+            string strSQL = "delete from wxt_exam_user where euId=" + euId + " and eId=" + eId + " and companyId=" + companyId;
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
 

@@ -8,8 +8,6 @@ namespace Jaltavo.DataMySql
     //持久层接口实现类-学员考卷及阅卷
     public class Jaltavo_Exam_Study : IJaltavo_Exam_Study
     {
-        private string strSQL = "";
-
         // 考卷连同考生、考试、试卷名称（s 考卷，u 考生，e 考试，p 试卷）
         private const string StudyColumns = "select s.*,u.uNameReal,e.eName,p.pName";
         private const string StudyFrom = " from wxt_exam_study s inner join wxt_user u on u.uId=s.uId inner join wxt_exam e on e.eId=s.eId left join wxt_paper p on p.pId=s.pId";
@@ -27,7 +25,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamStudyMarkById(int esId, int uId, int companyId, string where)
         {
-            strSQL = StudyColumns + StudyFrom + " where s.esId=" + esId + " and s.uId=" + uId + " and s.companyId=" + companyId + where;
+            string strSQL = StudyColumns + StudyFrom + " where s.esId=" + esId + " and s.uId=" + uId + " and s.companyId=" + companyId + where;
             return MySQLHelp.ExecuteDataTable(strSQL);
         }
 
@@ -54,7 +52,7 @@ namespace Jaltavo.DataMySql
         public int setExamStudyMarkHandById(int esId, int eId, int pId, int uId, int companyId, string guId, string[] result, string[] score, string[] comment, string[] qId)
         {
             string strPaper = " where esId=" + esId + " and eId=" + eId + " and pId=" + pId + " and uId=" + uId + " and companyId=" + companyId + " and guId='" + MySQLHelp.Escape(guId) + "'";
-            strSQL = "";
+            string strSQL = "";
             for (int i = 0; i < qId.Length; i++)
             {
                 strSQL += "update wxt_exam_study_answer set esaResult='" + MySQLHelp.Escape(result[i]) + "',esaScore='" + MySQLHelp.Escape(score[i]) + "',esaComment='" + MySQLHelp.Escape(comment[i]) + "'";
@@ -79,7 +77,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamStudyStatisticsById(int eId, int pId, int companyId)
         {
-            strSQL = "select (select count(*) from wxt_exam_user where eId=" + eId + " and companyId=" + companyId + ") as euCount,";
+            string strSQL = "select (select count(*) from wxt_exam_user where eId=" + eId + " and companyId=" + companyId + ") as euCount,";
             strSQL += "count(s.esId) as esCount,ifnull(max(s.esScore),0) as esMaxScore,ifnull(min(s.esScore),0) as esMinScore,ifnull(avg(s.esScore),0) as esAvgScore,ifnull(sum(s.esScore>=p.pFractionPass),0) as esPassCount";
             strSQL += " from wxt_exam_study s left join wxt_paper p on p.pId=s.pId where s.eId=" + eId + " and s.pId=" + pId + " and s.companyId=" + companyId;
             return MySQLHelp.ExecuteDataTable(strSQL);
@@ -114,7 +112,7 @@ namespace Jaltavo.DataMySql
         // 考卷（表0）及其各题、分值、学员作答（表1）
         private DataSet Paper(string where)
         {
-            strSQL = StudyColumns + StudyFrom + where + ";";
+            string strSQL = StudyColumns + StudyFrom + where + ";";
             strSQL += "select a.*,q.qtId,t.qtName,t.qtIsMarkHand,q.qContext,q.qItems,q.qSolution,pq.pqFraction";
             strSQL += " from wxt_exam_study s inner join wxt_exam_study_answer a on a.esId=s.esId inner join wxt_questions q on q.qId=a.qId";
             strSQL += " inner join wxt_questions_type t on t.qtId=q.qtId left join wxt_paper_questions pq on pq.pId=s.pId and pq.qId=a.qId" + where + " order by a.esaId";

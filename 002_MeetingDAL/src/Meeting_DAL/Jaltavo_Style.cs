@@ -8,14 +8,12 @@ namespace Jaltavo.DataMySql
     //持久层接口实类-风格
     public class Jaltavo_Style : IJaltavo_Style
     {
-        private string strSQL = "";
-
         /// <summary>
         /// 添加风格，返回新ID（启用的风格只有一个）
         /// </summary>
         public int addStyle(string sName, string sStyle, int sIUse)
         {
-            strSQL = sIUse == 1 ? "update wxt_style set sIUse=0;" : "";
+            string strSQL = sIUse == 1 ? "update wxt_style set sIUse=0;" : "";
             strSQL += "insert into wxt_style(sName,sStyle,sIUse)";
             strSQL += " values('" + MySQLHelp.Escape(sName) + "','" + MySQLHelp.Escape(sStyle) + "'," + sIUse + ");";
             strSQL += " select LAST_INSERT_ID();";
@@ -27,7 +25,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int updateStyleById(int sId, string sName, string sStyle, int sIUse)
         {
-            strSQL = sIUse == 1 ? "update wxt_style set sIUse=0;" : "";
+            string strSQL = sIUse == 1 ? "update wxt_style set sIUse=0;" : "";
             strSQL += "update wxt_style set sName='" + MySQLHelp.Escape(sName) + "',sStyle='" + MySQLHelp.Escape(sStyle) + "',sIUse=" + sIUse + " where sId=" + sId;
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }

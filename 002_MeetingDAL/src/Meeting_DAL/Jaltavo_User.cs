@@ -8,14 +8,12 @@ namespace Jaltavo.DataMySql
     //持久层接口实类-用户
     public class Jaltavo_User : IJaltavo_User
     {
-        private string strSQL = "";
-
         /// <summary>
         /// 根据用户名与密码（MD5）查询用户及其角色
         /// </summary>
         public DataTable CheckUserByPwd(string uName, string uPwd, string where)
         {
-            strSQL = "";
+            string strSQL = "";
             strSQL += "select u.uId,u.companyId,u.uName,u.uNameReal,u.rId,r.rName,r.rType,u.uLoginTime,u.uRegisterTime,u.uImg";
             strSQL += " from wxt_user u inner join wxt_role r on r.rId=u.rId";
             strSQL += " where u.uIsShow=1 and u.uName='" + MySQLHelp.Escape(uName) + "' and u.uPwd='" + MySQLHelp.Escape(uPwd) + "'" + where;
