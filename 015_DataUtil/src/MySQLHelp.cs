@@ -25,6 +25,19 @@ namespace Jaltavo.DataUtil
         }
 
         /// <summary>
+        /// id列表，逐个转义加引号：'1','2'，供 in (...) 使用
+        /// </summary>
+        public static string InList(string[] ids)
+        {
+            string strIds = "";
+            foreach (string id in ids)
+            {
+                strIds += (strIds == "" ? "'" : ",'") + Escape(id) + "'";
+            }
+            return strIds;
+        }
+
+        /// <summary>
         /// 执行SQL，返回影响的行数
         /// </summary>
         public static int ExecuteNonQuery(string sql)

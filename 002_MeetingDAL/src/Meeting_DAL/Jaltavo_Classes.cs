@@ -77,7 +77,7 @@ namespace Jaltavo.DataMySql
             {
                 return 0;
             }
-            return MySQLHelp.ExecuteNonQuery("update wxt_user set cId=" + cId + " where companyId=" + companyId + " and uId in (" + Jaltavo_Course.InIds(uIds) + ")");
+            return MySQLHelp.ExecuteNonQuery("update wxt_user set cId=" + cId + " where companyId=" + companyId + " and uId in (" + MySQLHelp.InList(uIds) + ")");
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace Jaltavo.DataMySql
             {
                 return 0;
             }
-            return MySQLHelp.ExecuteNonQuery("delete from wxt_course where companyId=" + companyId + " and cId in (" + InIds(cIds) + ")");
+            return MySQLHelp.ExecuteNonQuery("delete from wxt_course where companyId=" + companyId + " and cId in (" + MySQLHelp.InList(cIds) + ")");
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Jaltavo.DataMySql
             }
             string strSQL = "";
             strSQL += "insert into wxt_course_user(companyId,cId,uId,ucCreateUid)";
-            strSQL += " select " + companyId + "," + cId + ",u.uId," + uId + " from wxt_user u where u.companyId=" + companyId + " and u.uId in (" + InIds(uIds) + ")";
+            strSQL += " select " + companyId + "," + cId + ",u.uId," + uId + " from wxt_user u where u.companyId=" + companyId + " and u.uId in (" + MySQLHelp.InList(uIds) + ")";
             strSQL += " and not exists (select 1 from wxt_course_user cu where cu.cId=" + cId + " and cu.uId=u.uId and cu.companyId=" + companyId + ")";
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
@@ -180,17 +180,6 @@ namespace Jaltavo.DataMySql
         public DataTable GetCourseByAllToLimit(int limit, int companyId, string where)
         {
             return MySQLHelp.ExecuteDataTable("select *" + strFrom + " where companyId=" + companyId + where + " order by cId desc limit " + limit);
-        }
-
-        //id列表，逐个转义加引号：'1','2'
-        internal static string InIds(string[] ids)
-        {
-            string strIds = "";
-            foreach (string id in ids)
-            {
-                strIds += (strIds == "" ? "'" : ",'") + MySQLHelp.Escape(id) + "'";
-            }
-            return strIds;
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public int deleteExamById(string[] eIds, int companyId)
         {
-            string strSQL = "delete from wxt_exam where companyId=" + companyId + " and eId in (" + InList(eIds) + ")";
+            string strSQL = "delete from wxt_exam where companyId=" + companyId + " and eId in (" + MySQLHelp.InList(eIds) + ")";
             return MySQLHelp.ExecuteNonQuery(strSQL);
         }
 
@@ -91,7 +91,7 @@ namespace Jaltavo.DataMySql
                 strSQL += " select LAST_INSERT_ID();";
                 int mId = Convert.ToInt32(MySQLHelp.ExecuteScalar(strSQL));
                 strSQL = "insert into wxt_message_receive(companyId,mId,uId_Receive,uReal_Receive)";
-                strSQL += " select companyId," + mId + ",uId,uNameReal from wxt_user where companyId=" + companyId + " and uId in (" + InList(uIds) + ")";
+                strSQL += " select companyId," + mId + ",uId,uNameReal from wxt_user where companyId=" + companyId + " and uId in (" + MySQLHelp.InList(uIds) + ")";
                 MySQLHelp.ExecuteNonQuery(strSQL);
             }
             return count;
@@ -118,14 +118,6 @@ namespace Jaltavo.DataMySql
         private static string Money(decimal d)
         {
             return d.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        }
-
-        // '1','2',... 供 in (...) 使用
-        private static string InList(string[] ids)
-        {
-            string s = "";
-            foreach (string id in ids) s += (s == "" ? "'" : ",'") + MySQLHelp.Escape(id) + "'";
-            return s;
         }
     }
 }
