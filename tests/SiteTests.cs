@@ -6,11 +6,11 @@ namespace Jaltavo.Tests
     /// <summary>The pages as a browser meets them: login, admin frames, styles, errors, the licence wall.</summary>
     public class SiteTests
     {
-        private static Browser LogIn(string name, string pwd, out Response r, string code = null)
+        private static Browser LogIn(string name, string pwd, out Response r, string code = null, string page = "stagelogin?ReturnUrl=%2fadmin%2fMain%2fMain.aspx")
         {
             Browser b = new Browser();
             Site.Get("Main/VerifyCode.aspx", b);
-            r = Site.Post("stagelogin?ReturnUrl=%2fadmin%2fMain%2fMain.aspx", b, "bgName", name, "bgPwd", pwd, "bgCode", code ?? b.Cookies["VerifyCode"].ToLower(), "Button1", "登录");
+            r = Site.Post(page, b, "bgName", name, "bgPwd", pwd, "bgCode", code ?? b.Cookies["VerifyCode"].ToLower(), "Button1", "登录");
             return b;
         }
 
@@ -25,8 +25,10 @@ namespace Jaltavo.Tests
         public void LoginGivesTheTicketAndGoesBackToReturnUrl()
         {
             Response r;
-            Browser b = LogIn("admin", "jaltavo", out r);
+            Browser b = LogIn("admin", "jaltavo", out r, page: "stagelogin?ReturnUrl=%2fadmin%2fMain%2fTop.aspx");
             Assert.Equal(302, r.Status);
+            Assert.Equal("/admin/Main/Top.aspx", r.Location);
+            b = LogIn("admin", "jaltavo", out r, page: "stagelogin");
             Assert.Equal("/admin/Main/Main.aspx", r.Location);
             Assert.Contains("JaltavoAuth", b.Cookies.Keys);
             Assert.Contains("<frame name=\"Top\" src=\"Top.aspx\"", Site.Get("admin/Main/Main.aspx", b).Text);
@@ -61,8 +63,10 @@ namespace Jaltavo.Tests
         public void TeacherMeetsTheLicenceWallOnHandMarking()
         {
             Response r;
-            Browser teacher = LogIn(NewUser(2), "pw", out r);
-            Assert.StartsWith("/error/LicenseDue.aspx", Site.Get("Exam/ExamMarkHandList.aspx", teacher).Location);
+            Browser teacher = LogIn(NewUser(2), "pw", out r, page: "stagelogin");
+            Assert.Equal("/admin/Main/Main.aspx", r.Location);
+            Assert.StartsWith("/stagelogin?ReturnUrl=", Site.Get(r.Location, teacher).Location);
+            Assert.Equal("/error/LicenseDue.aspx?t=2", Site.Get("Exam/ExamMarkHandList.aspx", teacher).Location);
             Assert.Contains("证书", Site.Get("error/LicenseDue.aspx").Text);
         }
 

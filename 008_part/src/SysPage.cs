@@ -45,7 +45,6 @@ namespace Jaltavo.Config
         {
             if (!isAdmin)
             {
-                FormsAuthentication.SignOut();
                 HttpContext.Current.Response.Redirect(FormsAuthentication.LoginUrl + NativeLoader.Decode("PwBSAGUAdAB1AHIAbgBVAHIAbAA9AA==") + HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl), true);
                 return;
             }

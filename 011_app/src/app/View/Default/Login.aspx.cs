@@ -36,7 +36,7 @@ namespace Jaltavo.Web.View
             string userData = string.Join(",", new string[] { dr["uId"].ToString(), dr["companyId"].ToString(), dr["uName"].ToString(), dr["uNameReal"].ToString(), dr["rId"].ToString(), dr["rName"].ToString(), dr["rType"].ToString(), dr["uLoginTime"].ToString(), dr["uRegisterTime"].ToString(), dr["uImg"].ToString() });
             FormsAuthenticationTicket ticket = new FormsAuthenticationTicket(1, dr["uName"].ToString(), DateTime.Now, DateTime.Now.AddMinutes(120), false, Utils.MD5Encrypt(userData, Utils.SystemKeys));
             Response.Cookies.Add(new HttpCookie(FormsAuthentication.FormsCookieName, FormsAuthentication.Encrypt(ticket)));
-            Response.Redirect(FormsAuthentication.GetRedirectUrl(dr["uName"].ToString(), false), false);
+            Response.Redirect(string.IsNullOrEmpty(Request.QueryString["ReturnUrl"]) ? FormsAuthentication.DefaultUrl : FormsAuthentication.GetRedirectUrl(dr["uName"].ToString(), false), false);
         }
     }
 }
