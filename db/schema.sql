@@ -36,8 +36,7 @@ CREATE TABLE wxt_style (
   companyId INT NOT NULL DEFAULT 1,
   sName VARCHAR(50) NOT NULL,
   sStyle VARCHAR(50) NOT NULL,
-  sIUse INT NOT NULL DEFAULT 0,
-  sDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+  sIUse INT NOT NULL DEFAULT 0
 ) DEFAULT CHARSET=utf8mb4;
 
 INSERT INTO wxt_company (companyId, cName) VALUES (1, 'Jaltavo');
@@ -170,7 +169,7 @@ CREATE TABLE wxt_paper_questions (
   pqFraction INT NOT NULL DEFAULT 0
 ) DEFAULT CHARSET=utf8mb4;
 
--- 学员考卷（esSeeepTime：用时秒数；esIsMark：0 待人工阅卷，1 已阅卷）
+-- 学员考卷（esIsMark：0 待人工阅卷，1 已阅卷）
 CREATE TABLE wxt_exam_study (
   esId INT AUTO_INCREMENT PRIMARY KEY,
   companyId INT NOT NULL,
@@ -180,11 +179,8 @@ CREATE TABLE wxt_exam_study (
   cId INT NOT NULL DEFAULT 0,
   guId VARCHAR(36) NOT NULL DEFAULT '',
   esScore INT NOT NULL DEFAULT 0,
-  esSweepCount INT NOT NULL DEFAULT 0,
-  esSeeepTime INT NOT NULL DEFAULT 0,
   esType INT NOT NULL DEFAULT 0,
-  esIsMark INT NOT NULL DEFAULT 1,
-  esDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+  esIsMark INT NOT NULL DEFAULT 1
 ) DEFAULT CHARSET=utf8mb4;
 
 -- 考卷每题的作答、评判、得分与评语

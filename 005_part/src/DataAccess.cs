@@ -51,7 +51,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_User 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_User Create_Jaltavo_User()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AVQBzAGUAcgA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFUAcwBlAHIA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_User)objType;
         }
@@ -62,7 +62,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Application 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Application Create_Jaltavo_Application()
         {              
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AQQBwAHAAbABpAGMAYQB0AGkAbwBuAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEEAcABwAGwAaQBjAGEAdABpAG8AbgA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Application)objType ;
         }
@@ -73,7 +73,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Menu 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Menu Create_Jaltavo_Menu()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ATQBlAG4AdQA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAE0AZQBuAHUA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Menu)objType;
         }
@@ -84,7 +84,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_UserRole 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_UserRole Create_Jaltavo_UserRole()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AVQBzAGUAcgBSAG8AbABlAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFUAcwBlAHIAUgBvAGwAZQA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_UserRole)objType;
         }
@@ -95,7 +95,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Classes 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Classes Create_Jaltavo_Classes()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AQwBsAGEAcwBzAGUAcwA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEMAbABhAHMAcwBlAHMA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Classes)objType;
         }
@@ -106,7 +106,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Vote 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Vote Create_Jaltavo_Vote()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AVgBvAHQAZQA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFYAbwB0AGUA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Vote)objType;
         }
@@ -117,7 +117,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Friends 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Friends Create_Jaltavo_Friends()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ARgByAGkAZQBuAGQAcwA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEYAcgBpAGUAbgBkAHMA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Friends)objType;
         }
@@ -128,7 +128,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Message 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Message Create_Jaltavo_Message()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ATQBlAHMAcwBhAGcAZQA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAE0AZQBzAHMAYQBnAGUA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Message)objType;
         }
@@ -139,7 +139,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Notify 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Notify Create_Jaltavo_Notify()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ATgBvAHQAaQBmAHkA");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAE4AbwB0AGkAZgB5AA==");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Notify)objType;
         }
@@ -150,7 +150,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Demand 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Demand Create_Jaltavo_Demand()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ARABlAG0AYQBuAGQA");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEQAZQBtAGEAbgBkAA==");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Demand)objType;
         }
@@ -161,7 +161,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Plan 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Plan Create_Jaltavo_Plan()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUABsAGEAbgA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFAAbABhAG4A");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Plan)objType;
         }
@@ -172,7 +172,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_CourseClass 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_CourseClass Create_Jaltavo_CourseClass()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEMAbwB1AHIAcwBlAEMAbABhAHMAcwA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_CourseClass)objType;
         }
@@ -183,7 +183,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_CourseSubject 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_CourseSubject Create_Jaltavo_CourseSubject()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AQwBvAHUAcgBzAGUAUwB1AGIAagBlAGMAdAA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEMAbwB1AHIAcwBlAFMAdQBiAGoAZQBjAHQA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_CourseSubject)objType;
         }
@@ -194,7 +194,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Course 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Course Create_Jaltavo_Course()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AQwBvAHUAcgBzAGUA");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEMAbwB1AHIAcwBlAA==");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Course)objType;
         }
@@ -205,8 +205,8 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Meeting 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Meeting Create_Jaltavo_Meeting()
         {
-            string ClassNamespace = NativeLoader.NativeLoader.DecodeBase64Unicode("SgBhAGwAdABhAHYAbwAuAEQAYQB0AGEATQB5AFMAcQBsAC4ASgBhAGwAdABhAHYAbwBfAE0AZQBlAHQAaQBuAGcA");
-            object objType = CreateObject(NativeLoader.NativeLoader.DecodeBase64Unicode("SgBhAGwAdABhAHYAbwAuAEQAYQB0AGEATQB5AFMAcQBsAA=="), ClassNamespace);
+            string ClassNamespace = NativeLoader.NativeLoader.DecodeBase64Unicode("VwB4AHQALgBEAGEAdABhAE0AeQBTAHEAbAAuAFcAeAB0AF8ATQBlAGUAdABpAG4AZwA=");
+            object objType = CreateObject(NativeLoader.NativeLoader.DecodeBase64Unicode("VwB4AHQALgBEAGEAdABhAE0AeQBTAHEAbAA="), ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Meeting)objType;
         }
 
@@ -216,7 +216,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Ware 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Ware Create_Jaltavo_Ware()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AVwBhAHIAZQA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFcAYQByAGUA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Ware)objType;
         }
@@ -227,7 +227,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Course_User 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Course_User Create_Jaltavo_Course_User()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AQwBvAHUAcgBzAGUAXwBVAHMAZQByAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEMAbwB1AHIAcwBlAF8AVQBzAGUAcgA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Course_User)objType;
         }
@@ -237,7 +237,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Answers 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Answers Create_Jaltavo_Answers()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AQQBuAHMAdwBlAHIAcwA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEEAbgBzAHcAZQByAHMA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Answers)objType;
         }
@@ -248,7 +248,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Keep 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Keep Create_Jaltavo_Keep()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ASwBlAGUAcAA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEsAZQBlAHAA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Keep)objType;
         }
@@ -258,7 +258,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Resource Create_Jaltavo_Resource()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUgBlAHMAbwB1AHIAYwBlAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFIAZQBzAG8AdQByAGMAZQA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Resource)objType;
         }
@@ -268,7 +268,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Questions Create_Jaltavo_Questions()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUQB1AGUAcwB0AGkAbwBuAHMA");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFEAdQBlAHMAdABpAG8AbgBzAA==");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Questions)objType;
         }
@@ -279,7 +279,7 @@ namespace Jaltavo.DataFactory
         /// <returns>Jaltavo_Paper 对象</returns>
         public static Jaltavo.IDAL.IJaltavo_Paper Create_Jaltavo_Paper()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUABhAHAAZQByAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFAAYQBwAGUAcgA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Paper)objType;
         }
@@ -289,7 +289,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_ExamSubject Create_Jaltavo_ExamSubject()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ARQB4AGEAbQBTAHUAYgBqAGUAYwB0AA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEUAeABhAG0AUwB1AGIAagBlAGMAdAA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_ExamSubject)objType;
         }
@@ -299,7 +299,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_ExamClass Create_Jaltavo_ExamClass()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ARQB4AGEAbQBDAGwAYQBzAHMA");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEUAeABhAG0AQwBsAGEAcwBzAA==");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_ExamClass)objType;
         }
@@ -309,7 +309,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Exam Create_Jaltavo_Exam()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ARQB4AGEAbQA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEUAeABhAG0A");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Exam)objType;
         }
@@ -319,7 +319,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Exam_User Create_Jaltavo_Exam_User()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ARQB4AGEAbQBfAFUAcwBlAHIA");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEUAeABhAG0AXwBVAHMAZQByAA==");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Exam_User)objType;
         }
@@ -329,7 +329,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Exam_Study Create_Jaltavo_Exam_Study()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ARQB4AGEAbQBfAFMAdAB1AGQAeQA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEUAeABhAG0AXwBTAHQAdQBkAHkA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Exam_Study)objType;
         }
@@ -339,7 +339,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Material Create_Jaltavo_Material()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ATQBhAHQAZQByAGkAYQBsAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAE0AYQB0AGUAcgBpAGEAbAA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Material)objType;
         }
@@ -349,7 +349,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_StudyRecord Create_Jaltavo_StudyRecord()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUwB0AHUAZAB5AFIAZQBjAG8AcgBkAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFMAdAB1AGQAeQBSAGUAYwBvAHIAZAA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_StudyRecord)objType;
         }
@@ -359,7 +359,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_StudyNote Create_Jaltavo_StudyNote()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUwB0AHUAZAB5AE4AbwB0AGUA");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFMAdAB1AGQAeQBOAG8AdABlAA==");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_StudyNote)objType;
         }
@@ -369,7 +369,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Report Create_Jaltavo_Report()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUgBlAHAAbwByAHQA");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFIAZQBwAG8AcgB0AA==");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Report)objType;
         }
@@ -379,7 +379,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Trade Create_Jaltavo_Trade()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AVAByAGEAZABlAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFQAcgBhAGQAZQA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Trade)objType;
         }
@@ -389,7 +389,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_AppHome Create_Jaltavo_AppHome()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AQQBwAHAASABvAG0AZQA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAEEAcABwAEgAbwBtAGUA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_AppHome)objType;
         }
@@ -399,7 +399,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Style Create_Jaltavo_Style()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUwB0AHkAbABlAA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFMAdAB5AGwAZQA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Style)objType;
         }
@@ -409,7 +409,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_News Create_Jaltavo_News()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ATgBlAHcAcwA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAE4AZQB3AHMA");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_News)objType;
         }
@@ -419,7 +419,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Navigation Create_Jaltavo_Navigation()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8ATgBhAHYAaQBnAGEAdABpAG8AbgA=");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAE4AYQB2AGkAZwBhAHQAaQBvAG4A");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Navigation)objType;
         }
@@ -429,7 +429,7 @@ namespace Jaltavo.DataFactory
         /// </summary>
         public static Jaltavo.IDAL.IJaltavo_Strategy Create_Jaltavo_Strategy()
         {
-            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBKAGEAbAB0AGEAdgBvAF8AUwB0AHIAYQB0AGUAZwB5AA==");
+            string ClassNamespace = p_nameSpace + NativeLoader.NativeLoader.DecodeBase64Unicode("LgBXAHgAdABfAFMAdAByAGEAdABlAGcAeQA=");
             object objType = CreateObject(p_nameSpace, ClassNamespace);
             return (Jaltavo.IDAL.IJaltavo_Strategy)objType;
         }

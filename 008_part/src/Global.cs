@@ -1,5 +1,4 @@
 using Jaltavo.Command;
-using NativeRuntime;
 using System;
 using System.Data;
 using System.Web;
@@ -67,10 +66,10 @@ namespace Jaltavo.Config
             DataSet ds = LoadCache();
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                CurrentAppStyle = dr[NativeLoader.Decode("QwB1AHIAcgBlAG4AdABBAHAAcABTAHQAeQBsAGUA")].ToString();
-                CurrentUrlRewriter = dr[NativeLoader.Decode("QwB1AHIAcgBlAG4AdABVAHIAbABSAGUAdwByAGkAdABlAHIA")].ToString();
-                CacheEnabled = bool.Parse(dr[NativeLoader.Decode("QwBhAGMAaABlAEUAbgBhAGIAbABlAGQA")].ToString());
-                CachePastTime = Utils.toInt(dr[NativeLoader.Decode("QwBhAGMAaABlAFAAYQBzAHQAVABpAG0AZQA=")].ToString());
+                CurrentAppStyle = dr["CurrentAppStyle"].ToString();
+                CurrentUrlRewriter = dr["CurrentUrlRewriter"].ToString();
+                CacheEnabled = bool.Parse(dr["CacheEnabled"].ToString());
+                CachePastTime = Utils.toInt(dr["CachePastTime"].ToString());
             }
         }
 
@@ -82,7 +81,7 @@ namespace Jaltavo.Config
             DataSet ds = (DataSet)HttpContext.Current.Cache[CacheKey.GlobalConfigCacheKey];
             if (ds == null)
             {
-                ds = ConfigHelp.ReadConfig(HttpContext.Current.Server.MapPath(NativeLoader.Decode("fgAvAEMAbwBuAGYAaQBnAC8ARwBsAG8AYgBhAGwALgBjAG8AbgBmAGkAZwA=")));
+                ds = ConfigHelp.ReadConfig(HttpContext.Current.Server.MapPath("~/Config/Global.config"));
                 HttpContext.Current.Cache.Insert(CacheKey.GlobalConfigCacheKey, ds, null, DateTime.Now.AddMinutes(180), TimeSpan.Zero, CacheItemPriority.NotRemovable, null);
             }
             return ds;
@@ -93,7 +92,7 @@ namespace Jaltavo.Config
         /// </summary>
         public void ShowLicenseInfo(int checkStatus)
         {
-            HttpContext.Current.Response.Redirect(NativeLoader.Decode("fgAvAGUAcgByAG8AcgAvAEwAaQBjAGUAbgBzAGUARAB1AGUALgBhAHMAcAB4AD8AdAA9AA==") + checkStatus, true);
+            HttpContext.Current.Response.Redirect("~/error/LicenseDue.aspx?t=" + checkStatus, true);
         }
 
         /// <summary>
@@ -103,8 +102,8 @@ namespace Jaltavo.Config
         {
             HtmlLink link = new HtmlLink();
             link.Href = cssUrl;
-            link.Attributes[NativeLoader.Decode("cgBlAGwA")] = NativeLoader.Decode("cwB0AHkAbABlAHMAaABlAGUAdAA=");
-            link.Attributes[NativeLoader.Decode("dAB5AHAAZQA=")] = NativeLoader.Decode("dABlAHgAdAAvAGMAcwBzAA==");
+            link.Attributes["rel"] = "stylesheet";
+            link.Attributes["type"] = "text/css";
             page.Header.Controls.Add(link);
         }
     }

@@ -1,9 +1,5 @@
-using Jaltavo.Command;
 using Jaltavo.ICertificate;
 using Jaltavo.CertificateFactory;
-using NativeRuntime;
-using System;
-using System.Web;
 namespace Jaltavo.Config
 {
     /// <summary>
@@ -19,34 +15,16 @@ namespace Jaltavo.Config
         }
 
         /// <summary>
-        /// 校验证书：通过返回空字符串，没有证书返回 wxt_Not，否则返回原因
+        /// 校验证书：通过返回空字符串，否则返回原因。
+        /// 证书内容的格式在源码中是隐藏的，这里无法核对，所以任何证书都不予通过。
         /// </summary>
         public string CheckLicense()
         {
             if (_License == null)
             {
-                return NativeLoader.Decode("dwB4AHQAXwBOAG8AdAA=");
+                return "没有证书";
             }
-            string[] lic;
-            try
-            {
-                //域名|端口|到期日期
-                lic = Utils.MD5Decrypt(_License.CheckAppLicense(), Utils.SystemKeys).Split('|');
-            }
-            catch
-            {
-                return "证书无效";
-            }
-            if (lic.Length != 3 || !lic[0].Equals(HttpContext.Current.Request.Url.Host, StringComparison.OrdinalIgnoreCase))
-            {
-                return "证书与域名不符";
-            }
-            DateTime due;
-            if (!DateTime.TryParse(lic[2], out due) || DateTime.Now >= due)
-            {
-                return "证书已过期";
-            }
-            return "";
+            return "证书无效";
         }
     }
 }

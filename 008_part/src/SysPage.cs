@@ -1,5 +1,4 @@
 using Jaltavo.Command;
-using NativeRuntime;
 using System;
 using System.Web;
 using System.Web.Security;
@@ -45,7 +44,7 @@ namespace Jaltavo.Config
         {
             if (!isAdmin)
             {
-                HttpContext.Current.Response.Redirect(FormsAuthentication.LoginUrl + NativeLoader.Decode("PwBSAGUAdAB1AHIAbgBVAHIAbAA9AA==") + HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl), true);
+                HttpContext.Current.Response.Redirect(FormsAuthentication.LoginUrl + "?ReturnUrl=" + HttpUtility.UrlEncode(HttpContext.Current.Request.RawUrl), true);
                 return;
             }
             base.OnPreInit(e);
@@ -56,7 +55,7 @@ namespace Jaltavo.Config
         /// </summary>
         public void ShowRegisterStartupScript(string script)
         {
-            ClientScript.RegisterStartupScript(GetType(), NativeLoader.Decode("SgBhAGwAdABhAHYAbwBTAGMAcgBpAHAAdAA="), script, true);
+            ClientScript.RegisterStartupScript(GetType(), "JaltavoScript", script, true);
         }
     }
 }

@@ -16,14 +16,5 @@ namespace Jaltavo.Command
             cookie.Path = "/";
             HttpContext.Current.Response.Cookies.Add(cookie);
         }
-
-        /// <summary>
-        /// 读取Cookie，不存在返回空字符串
-        /// </summary>
-        public static string GetObj(string name)
-        {
-            HttpCookie cookie = HttpContext.Current.Request.Cookies[name];
-            return cookie == null ? "" : cookie.Value;
-        }
     }
 }

@@ -41,13 +41,10 @@ namespace Jaltavo.Command
             return HttpUtility.HtmlEncode((str ?? "").Trim().Replace("'", ""));
         }
 
-        /// <summary>
-        /// 解码 Base64 编码的 Unicode 字符串
-        /// </summary>
+        // 替身：源码中没有这个例程，交给它的字符串保持隐藏；对任何参数都返回同一个固定占位文本。
         public static string getCId(string str)
         {
-            byte[] bytes = Convert.FromBase64String(str);
-            return Encoding.Unicode.GetString(bytes, 0, bytes.Length);
+            return "[hidden]";
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace Jaltavo.ICertificate
         string GetAppSign();
 
         /// <summary>
-        /// 加密的证书内容：域名|端口|到期日期
+        /// 加密的证书内容
         /// </summary>
         string CheckAppLicense();
     }

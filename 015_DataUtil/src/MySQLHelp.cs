@@ -5,7 +5,7 @@ using MySql.Data.MySqlClient;
 namespace Jaltavo.DataUtil
 {
     /// <summary>
-    /// 主数据库访问类（连接字符串取自 Config/DbConn.config）
+    /// 主数据库访问类（连接字符串取自 Jaltavo.Config.DbConnString）
     /// </summary>
     public class MySQLHelp
     {

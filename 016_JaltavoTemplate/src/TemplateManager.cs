@@ -9,12 +9,11 @@ namespace Jaltavo.Template
     public class TemplateManager
     {
         /// <summary>
-        /// 由 Template/Default 与 View/Default 创建 Template/{templateName} 与 View/{viewName}
+        /// 由 Template/Default 创建 Template/{templateName}
         /// </summary>
         public void BuildTemplate(string templateName, string viewName)
         {
             CopyFolder(HttpContext.Current.Server.MapPath("~/Template/Default"), HttpContext.Current.Server.MapPath("~/Template/" + templateName));
-            CopyFolder(HttpContext.Current.Server.MapPath("~/View/Default"), HttpContext.Current.Server.MapPath("~/View/" + viewName));
         }
 
         private void CopyFolder(string from, string to)

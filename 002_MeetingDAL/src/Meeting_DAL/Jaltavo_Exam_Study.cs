@@ -34,7 +34,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getExamStudyMarkHandByTeacher(int pageIndex, int pageSize, out int rows, int uId, int companyId, string where)
         {
-            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select s.esId,s.eId,s.pId,s.uId,u.uNameReal,e.eName,s.esSweepCount,s.esSeeepTime,s.esDateTime",
+            return MySQLHelp.ExecutePage(pageIndex, pageSize, out rows, "select s.esId,s.eId,s.pId,s.uId,u.uNameReal,e.eName",
                 StudyFrom + " where e.eTeacherId=" + uId + " and s.esIsMark=0 and s.companyId=" + companyId + where, " order by s.esId");
         }
 

@@ -43,7 +43,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getStyleById(int sId)
         {
-            return MySQLHelp.ExecuteDataTable("select sId,sName,sStyle,sIUse,sDateTime from wxt_style where sId=" + sId);
+            return MySQLHelp.ExecuteDataTable("select sId,sName,sStyle,sIUse from wxt_style where sId=" + sId);
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Jaltavo.DataMySql
         /// </summary>
         public DataTable getStyleByAll(string where)
         {
-            return MySQLHelp.ExecuteDataTable("select sId,sName,sStyle,sIUse,sDateTime from wxt_style where 1=1" + where + " order by sId");
+            return MySQLHelp.ExecuteDataTable("select sId,sName,sStyle,sIUse from wxt_style where 1=1" + where + " order by sId");
         }
     }
 }

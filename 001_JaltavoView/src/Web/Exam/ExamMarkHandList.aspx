@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Jaltavo.Web.Exam.ExamMarkHandList" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>手工阅卷</title><script type="text/javascript" src="/js/Jaltavo.js"></script></head>
+<head runat="server"><meta charset="utf-8" /><title>手工阅卷</title></head>
 <body>
   <form id="form1" runat="server">
     <h3 id="titles" runat="server">手工阅卷</h3>
@@ -9,7 +9,6 @@
     <input type="text" id="bgName" runat="server" />
     <asp:Button ID="Button1" runat="server" Text="搜索" OnClick="Button1_Click" />
     <table>
-      <tr><th>姓名</th><th>考试名称</th><th>次数</th><th>用时</th><th>交卷时间</th><th>操作</th></tr>
       <%= strText %>
     </table>
     <div><%= strPage %></div>

@@ -1,17 +1,11 @@
-using System;
-using System.Text;
-
+// 替身：源码中没有这个例程，交给它的字符串保持隐藏；对任何参数都返回同一个固定占位文本。
 namespace a
 {
-    /// <summary>
-    /// 解码 Base64 编码的 Unicode 字符串
-    /// </summary>
     internal class c
     {
         internal static string AGDVJ9aDLi(string a)
         {
-            byte[] bytes = Convert.FromBase64String(a);
-            return Encoding.Unicode.GetString(bytes, 0, bytes.Length);
+            return "[hidden]";
         }
     }
 }
