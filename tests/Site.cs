@@ -19,7 +19,6 @@ namespace Jaltavo.Tests
     public class Site
     {
         private static Host host;
-        public static string Dir;
 
         public static Host Host
         {
@@ -37,14 +36,14 @@ namespace Jaltavo.Tests
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Jaltavo.slnx"))) root = Path.GetDirectoryName(root);
-            Dir = Path.Combine(Path.GetTempPath(), "jaltavo-site-" + Guid.NewGuid().ToString("N"));
-            Copy(Path.Combine(root, "out", "site"), Dir);
+            string dir = Path.Combine(Path.GetTempPath(), "jaltavo-site-" + Guid.NewGuid().ToString("N"));
+            Copy(Path.Combine(root, "out", "site"), dir);
             foreach (string dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
             {
-                string to = Path.Combine(Dir, "bin", Path.GetFileName(dll));
+                string to = Path.Combine(dir, "bin", Path.GetFileName(dll));
                 if (!File.Exists(to)) File.Copy(dll, to);
             }
-            host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", Dir);
+            host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", dir);
         }
 
         private static void Copy(string from, string to)
