@@ -73,6 +73,7 @@ namespace Jaltavo.Config
                 {
                     FormsAuthentication.SignOut();
                     FormsAuthentication.RedirectToLoginPage();
+                    Context.ApplicationInstance.CompleteRequest();//结束请求，页面不再执行
                     return;
                 }
                 HttpCookie authcookie = Context.Request.Cookies[FormsAuthentication.FormsCookieName];
@@ -97,6 +98,7 @@ namespace Jaltavo.Config
             {
                 FormsAuthentication.SignOut();
                 FormsAuthentication.RedirectToLoginPage();
+                Context.ApplicationInstance.CompleteRequest();
             }
         }
     }
