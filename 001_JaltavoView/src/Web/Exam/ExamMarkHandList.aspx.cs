@@ -71,6 +71,11 @@ namespace Jaltavo.Web.Exam
                 strText += Utils.getCId("PAAvAHQAcgA+AA==");//row normal
                 return;
             }
+            //姓名、考试名称等库中文本先做HTML编码，再写入页面
+            foreach (DataColumn col in datatable.Columns)
+                if (col.DataType == typeof(string))
+                    foreach (DataRow dRow in datatable.Rows)
+                        dRow[col] = HttpUtility.HtmlEncode(dRow[col].ToString());
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             foreach (DataRow row in datatable.Rows)
             {
