@@ -59,9 +59,9 @@ namespace Jaltavo.Tests
             return Host.Run(f);
         }
 
-        public static Response Get(string path)
+        public static Response Get(string path, string remoteAddress = "127.0.0.1")
         {
-            return Host.Request(path);
+            return Host.Request(path, remoteAddress);
         }
     }
 
@@ -88,10 +88,10 @@ namespace Jaltavo.Tests
             finally { HttpContext.Current = old; }
         }
 
-        public Response Request(string path)
+        public Response Request(string path, string remoteAddress)
         {
             string[] parts = path.TrimStart('/').Split(new[] { '?' }, 2);
-            TestRequest wr = new TestRequest(parts[0], parts.Length > 1 ? parts[1] : "");
+            TestRequest wr = new TestRequest(parts[0], parts.Length > 1 ? parts[1] : "", remoteAddress);
             HttpRuntime.ProcessRequest(wr);
             wr.Done.WaitOne(TimeSpan.FromSeconds(60));
             wr.Response.Body = wr.Output.ToArray();
@@ -101,15 +101,16 @@ namespace Jaltavo.Tests
 
     public class TestRequest : SimpleWorkerRequest
     {
-        private readonly string page;
+        private readonly string page, remoteAddress;
         public readonly Response Response = new Response();
         public readonly MemoryStream Output = new MemoryStream();
         public readonly ManualResetEvent Done = new ManualResetEvent(false);
 
-        public TestRequest(string page, string query)
+        public TestRequest(string page, string query, string remoteAddress)
             : base(page, query, TextWriter.Null)
         {
             this.page = "/" + page;
+            this.remoteAddress = remoteAddress;
         }
 
         public override string GetUriPath() { return page; }
@@ -117,7 +118,7 @@ namespace Jaltavo.Tests
         public override string GetPathInfo() { return ""; }
         public override string GetRawUrl() { string q = GetQueryString(); return q == "" ? page : page + "?" + q; }
         public override string GetFilePathTranslated() { return Path.Combine(GetAppPathTranslated(), page.Substring(1)); }
-        public override string GetRemoteAddress() { return "127.0.0.1"; }
+        public override string GetRemoteAddress() { return remoteAddress; }
 
         public override string GetKnownRequestHeader(int index)
         {

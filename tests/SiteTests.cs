@@ -13,6 +13,9 @@ namespace Jaltavo.Tests
             string text = Site.Get(r.Location).Text;
             Assert.Contains("NoSuchPage.aspx", text);
             Assert.Contains("at System.Web.", text);
+
+            Site.Get("Main/NoSuchPage.aspx", "192.0.2.7");
+            Assert.DoesNotContain("at System.Web.", Site.Get(r.Location, "192.0.2.7").Text);
         }
 
         [Fact]

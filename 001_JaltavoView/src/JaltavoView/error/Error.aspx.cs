@@ -23,7 +23,8 @@ namespace Jaltavo.Web.Aspx
         /// </summary>
         private void GenPage()
         {
-            if (!string.IsNullOrEmpty(Jaltavo.Entity.Error.MessageError) && !string.IsNullOrEmpty(Jaltavo.Entity.Error.StackTrace))
+            //错误详情只显示给本机访问者
+            if (Request.IsLocal && !string.IsNullOrEmpty(Jaltavo.Entity.Error.MessageError) && !string.IsNullOrEmpty(Jaltavo.Entity.Error.StackTrace))
             {
                 Server.ClearError();
                 bgMsgBox.Text = Jaltavo.Entity.Error.MessageError + c.AGDVJ9aDLi("CgAKAA==") + Jaltavo.Entity.Error.StackTrace;
