@@ -21,13 +21,15 @@ namespace Jaltavo.DataMySql
         }
 
         /// <summary>
-        /// 根据ID修改风格
+        /// 根据ID修改风格，返回该风格修改的行数（改后启用的风格只有一个，其余风格随之停用）
         /// </summary>
         public int updateStyleById(int sId, string sName, string sStyle, int sIUse)
         {
-            string strSQL = sIUse == 1 ? "update wxt_style set sIUse=0;" : "";
-            strSQL += "update wxt_style set sName='" + MySQLHelp.Escape(sName) + "',sStyle='" + MySQLHelp.Escape(sStyle) + "',sIUse=" + sIUse + " where sId=" + sId;
-            return MySQLHelp.ExecuteNonQuery(strSQL);
+            string strSQL = "update wxt_style set sName='" + MySQLHelp.Escape(sName) + "',sStyle='" + MySQLHelp.Escape(sStyle) + "',sIUse=" + sIUse + " where sId=" + sId;
+            int rows = MySQLHelp.ExecuteNonQuery(strSQL);
+            if (rows > 0 && sIUse == 1)
+                MySQLHelp.ExecuteNonQuery("update wxt_style set sIUse=0 where sId<>" + sId);
+            return rows;
         }
 
         /// <summary>
