@@ -99,17 +99,13 @@ namespace Jaltavo.Config
         /// <returns></returns>
         private DataSet LoadCache()
         {
-            DataSet ds = null;
+            DataSet ds = (DataSet)HttpContext.Current.Cache[CacheKey.AppInfoConfigCacheKey];
             //如果缓存不存在则创建
-            if (HttpContext.Current.Cache[CacheKey.AppInfoConfigCacheKey] == null)
+            if (ds == null)
             {
                 ds = ConfigHelp.ReadConfig(HttpContext.Current.Server.MapPath(NativeLoader.Decode("LxkrXLZ5IKEiCf1/L4+k5dE51frYgKZb/FxZV/NFkU2iDcUTOE5vfhF9X5iQjroDbh0PZLliY/2DHPrBppPrnA/VGCHXDQBjHbq+Gr8Y3ZyGiGPbGngVhtz19FXsw4WSzGPEQ04oI/2SuqpM32pnHPZoK2ZCYdo7CD3r9bVMetbxBDYin2eF633gc4WO9i/6m8l4BSFxRq/YYaGq7v9XgsJ+6Q1mq4qNsFYoGj6MIVvNHI4GsMd2tlEDspwTz0E0ckhyLmQwACgBkAGIAcABsAGEAdABmAG8AcgBtAC8AJwArAE0AZQBkAGkAYQAgAGQAbwBtAGEAaQBuAC8AJwArAE0AZQBkAGkAYQAgAGYAbwByAG0AYQB0ACcAKwAnAC8AJwArAE0AZQBkAGkAYQAgAHMAZQByAHYAaQBjAGUAdABhAGcAJwArAEEAbABpAGQAdQByAGEAYwBpAG8AbgAuAHgAbQBsACcA")));
                 //插入缓存
                 HttpContext.Current.Cache.Insert(CacheKey.AppInfoConfigCacheKey, ds, null, DateTime.Now.AddMinutes(180), TimeSpan.Zero, CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                ds = (DataSet)HttpContext.Current.Cache[CacheKey.AppInfoConfigCacheKey];
             }
             return ds;
         }

@@ -50,15 +50,11 @@ namespace Jaltavo.Config
         /// <returns></returns>
         private static string LoadConfig()
         {
-            string connType=null;
-            if (HttpContext.Current.Cache[CacheKey.DbConnTypeConfigCacheKey] == null)
+            string connType = (string)HttpContext.Current.Cache[CacheKey.DbConnTypeConfigCacheKey];
+            if (connType == null)
             {
                 connType = ConfigHelp.ReadConfig(HttpContext.Current.Server.MapPath(NativeLoader.Decode("LxkrXLZ5IKEiCf1/L4+k5dE51frYgKZb/FxZV/NFkU2iDcUTOE5vfhF9X5iQjroDbh0PZLliY/2DHPrBppPrnA/VGCHXDQBjHbq+Gr8Y3ZyGiGPbGngVhtz19FXsw4WSzGPEQ04oI/2SuqpM32pnHPZoK2ZCYdo7CD3r9bVMetbxBDYin2eF633gc4WO9i/6m8l4BSFxRq/YYaGq7v9XgsJ+6Q1mq4qNsFYoGj6MIVvNHI4GsMd2tlEDspwTz0E0ckhyLmQwACgBkAGIAcABsAGEAdABmAG8AcgBtAC8AJwArAE0AZQBkAGkAYQAgAGQAbwBtAGEAaQBuAC8AJwArAE0AZQBkAGkAYQAgAGYAbwByAG0AYQB0ACcAKwAnAC8AJwArAE0AZQBkAGkAYQAgAHMAZQByAHYAaQBjAGUAdABhAGcAJwArAEEAbABpAGQAdQByAGEAYwBpAG8AbgAuAHgAbQBsACcA")), NativeLoader.Decode("RABiAFQAeQBwAGUA"));
                 HttpContext.Current.Cache.Insert(CacheKey.DbConnTypeConfigCacheKey, connType, null, DateTime.Now.AddMinutes(180), TimeSpan.Zero, CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                connType = (string)HttpContext.Current.Cache[CacheKey.DbConnTypeConfigCacheKey];
             }
             return connType;
         }

@@ -11,15 +11,11 @@ namespace Jaltavo.Cache
         public DataSet getBaseInfoHomeData(int companyId, int uId)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_AppHome_getBaseInfoHomeData + companyId.ToString() + "_" + uId.ToString();
-            DataSet dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataSet dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.getBaseInfoHomeData(companyId, uId);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }
@@ -27,15 +23,11 @@ namespace Jaltavo.Cache
         public DataSet getEducationHomeData(int companyId, int uId)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_AppHome_getEducationHomeData + companyId.ToString() + "_" + uId.ToString();
-            DataSet dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataSet dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.getEducationHomeData(companyId, uId);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }
@@ -43,15 +35,11 @@ namespace Jaltavo.Cache
         public DataSet getExamHomeData(int companyId, int uId)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_AppHome_getExamHomeData + companyId.ToString() + "_" + uId.ToString();
-            DataSet dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataSet dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.getExamHomeData(companyId, uId);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }

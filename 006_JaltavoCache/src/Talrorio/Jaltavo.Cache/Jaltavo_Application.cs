@@ -11,15 +11,11 @@ namespace Jaltavo.Cache
         public DataTable getApplicationByAll(string where)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_Application_getApplicationByAll + ":" + where;
-            DataTable dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataTable dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.getApplicationByAll(where);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }
@@ -27,15 +23,11 @@ namespace Jaltavo.Cache
         public DataTable getApplicationByRoleMenu(int rId, int companyId)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_Application_getApplicationByRoleMenu + companyId.ToString() + "_" + rId.ToString();
-            DataTable dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataTable dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.getApplicationByRoleMenu(rId, companyId);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }

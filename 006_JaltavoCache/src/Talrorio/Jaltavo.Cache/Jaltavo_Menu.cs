@@ -11,15 +11,11 @@ namespace Jaltavo.Cache
         public DataTable getMenuByAll(string where)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_Menu_getMenuByAll + where;
-            DataTable dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataTable dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.getMenuByAll(where);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }
@@ -27,15 +23,11 @@ namespace Jaltavo.Cache
         public DataSet getMenuByRole(int rId, string where)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_Menu_getMenuByRole + rId.ToString() + "_" + where;
-            DataSet dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataSet dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.getMenuByRole(rId, where);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }

@@ -11,15 +11,11 @@ namespace Jaltavo.Cache
         public DataTable GetNewsByNewLimit(int limitCount, int companyId, string where)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_News_GetNewsByNewLimit + companyId + "_" + limitCount + "_" + where;
-            DataTable dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataTable dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.GetNewsByNewLimit(limitCount, companyId, where);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }

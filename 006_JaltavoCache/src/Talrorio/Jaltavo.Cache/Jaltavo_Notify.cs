@@ -11,15 +11,11 @@ namespace Jaltavo.Cache
         public DataTable GetNotifyByNewLimit(int limitCount, int companyId)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_Notify_GetNotifyByNewLimit + companyId + "_" + limitCount;
-            DataTable dt = null;
-            if (System.Web.HttpContext.Current.Cache[CacheKey] == null)
+            DataTable dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (dt == null)
             {
                 dt = dal.GetNotifyByNewLimit(limitCount, companyId);
                 System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
-            }
-            else
-            {
-                dt = (DataTable)System.Web.HttpContext.Current.Cache[CacheKey];
             }
             return dt;
         }
