@@ -95,6 +95,8 @@ namespace Jaltavo.Web.Admin.Aspx
                     ShowRegisterStartupScript(c.AGDVJ9aDLi("UwBoAG8AdwBNAHMAZwBJAG4AZgBvACgAJwBiAGcAUgBpAGcAaAB0AHMAJwAsACcAcABhAHMAcwAnACwAJwCeWKBSEGKfUgH/JwAsACcAUwB0AHkAbABlAEEAZABkAC4AYQBzAHAAeAAnACkAOwA="));
                 }
             }
+
+            Button1.Enabled = true;       //--- 保存未成功时也可重新提交
         }
 
         private void UpdateStyle(string style, int isUse, int id, bool isCreate)
