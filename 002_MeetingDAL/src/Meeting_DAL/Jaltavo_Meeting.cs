@@ -5,7 +5,7 @@ using Jaltavo.DataUtil;
 
 namespace Jaltavo.DataMySql
 {
-    //\u6301\u4e45\u5c42\u63a5\u53e3\u5b9e\u7c7b-\u4f1a\u8bae
+    //持久层接口实类-会议
     public class Jaltavo_Meeting : IJaltavo_Meeting
     {
         private string strSQL = "";
@@ -29,7 +29,7 @@ namespace Jaltavo.DataMySql
             else { return ""; }
         }
         /// <summary>
-        /// \u521b\u5efa\u4f1a\u8bae\u5ba4
+        /// 创建会议室
         /// </summary>
         /// <returns></returns>
         public int addRoom(string strRoomName)
