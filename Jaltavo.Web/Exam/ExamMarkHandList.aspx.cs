@@ -106,8 +106,8 @@ namespace Jaltavo.Web.Exam
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            int nType = Utils.toInt(bgType.Value.ToString());
-            string searchText = Utils.protectString(bgName.Value.ToString());
+            int nType = Utils.toInt(bgType.Value);
+            string searchText = Utils.protectString(bgName.Value);
             if (!string.IsNullOrEmpty(searchText))
             {
                 if (nType == 0)

@@ -9,7 +9,7 @@ namespace Jaltavo.Web.Admin.Aspx
     {
         Jaltavo.BLL.Jaltavo_Style JaltavoStyle;
         Jaltavo.BLL.Jaltavo_Cache JaltavoCache;
-        Jaltavo.Template.TemplateManager t;
+        Jaltavo.Template.TemplateManager templateManager;
         int su_sId = 0;
         private string confPath = "../../Config/Global.config";     // config path
 
@@ -39,8 +39,8 @@ namespace Jaltavo.Web.Admin.Aspx
         {
             if (JaltavoStyle == null)
                 JaltavoStyle = new Jaltavo.BLL.Jaltavo_Style();
-            DataTable da = JaltavoStyle.getStyleById(id);   // Get style by id
-            foreach (DataRow dRow in da.Rows)
+            DataTable dt = JaltavoStyle.getStyleById(id);   // Get style by id
+            foreach (DataRow dRow in dt.Rows)
             {
                 bgName.Value = dRow[c.AGDVJ9aDLi("cwBOAGEAbQBlAA==")].ToString();
                 bgStyle.Value = dRow[c.AGDVJ9aDLi("cwBTAHQAeQBsAGUA")].ToString();
@@ -51,8 +51,8 @@ namespace Jaltavo.Web.Admin.Aspx
         protected void Button1_Click(object sender, EventArgs e)
         {
             //---Get value from Form instead post value
-            string s_Name = Jaltavo.Command.Utils.protectString(bgName.Value.ToString());
-            string s_Style = Jaltavo.Command.Utils.protectString(bgStyle.Value.ToString());
+            string s_Name = Jaltavo.Command.Utils.protectString(bgName.Value);
+            string s_Style = Jaltavo.Command.Utils.protectString(bgStyle.Value);
             int i_IsUse = bgIsUse.Checked ? 1 : 0;
             bool b_IsCreate = bgIsCreate.Checked;
 
@@ -101,7 +101,7 @@ namespace Jaltavo.Web.Admin.Aspx
 
         private void UpdateStyle(string style, int isUse, int id, bool isCreate)
         {
-            if (!string.IsNullOrEmpty(style) && isCreate == true)
+            if (!string.IsNullOrEmpty(style) && isCreate)
             {
                 //----- Create File
                 CreateFile(style, id);
@@ -122,10 +122,10 @@ namespace Jaltavo.Web.Admin.Aspx
 
         private void CreateFile(string styleName, int id)
         {
-            if (t == null)
-                t = new Jaltavo.Template.TemplateManager();
+            if (templateManager == null)
+                templateManager = new Jaltavo.Template.TemplateManager();
 
-            t.BuildTemplate(styleName, styleName);
+            templateManager.BuildTemplate(styleName, styleName);
         }
     }
 }
