@@ -11,37 +11,37 @@ namespace Jaltavo.Cache
         public DataSet getBaseInfoHomeData(int companyId, int uId)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_AppHome_getBaseInfoHomeData + companyId.ToString() + "_" + uId.ToString();
-            DataSet dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
-            if (dt == null)
+            DataSet ds = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (ds == null)
             {
-                dt = dal.getBaseInfoHomeData(companyId, uId);
-                System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
+                ds = dal.getBaseInfoHomeData(companyId, uId);
+                System.Web.HttpContext.Current.Cache.Insert(CacheKey, ds, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
             }
-            return dt;
+            return ds;
         }
 
         public DataSet getEducationHomeData(int companyId, int uId)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_AppHome_getEducationHomeData + companyId.ToString() + "_" + uId.ToString();
-            DataSet dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
-            if (dt == null)
+            DataSet ds = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (ds == null)
             {
-                dt = dal.getEducationHomeData(companyId, uId);
-                System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
+                ds = dal.getEducationHomeData(companyId, uId);
+                System.Web.HttpContext.Current.Cache.Insert(CacheKey, ds, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
             }
-            return dt;
+            return ds;
         }
 
         public DataSet getExamHomeData(int companyId, int uId)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_AppHome_getExamHomeData + companyId.ToString() + "_" + uId.ToString();
-            DataSet dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
-            if (dt == null)
+            DataSet ds = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (ds == null)
             {
-                dt = dal.getExamHomeData(companyId, uId);
-                System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
+                ds = dal.getExamHomeData(companyId, uId);
+                System.Web.HttpContext.Current.Cache.Insert(CacheKey, ds, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
             }
-            return dt;
+            return ds;
         }
     }
 }

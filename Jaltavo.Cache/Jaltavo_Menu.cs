@@ -23,13 +23,13 @@ namespace Jaltavo.Cache
         public DataSet getMenuByRole(int rId, string where)
         {
             CacheKey = Jaltavo.Config.CacheKey.IJaltavo_Menu_getMenuByRole + rId.ToString() + "_" + where;
-            DataSet dt = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
-            if (dt == null)
+            DataSet ds = (DataSet)System.Web.HttpContext.Current.Cache[CacheKey];
+            if (ds == null)
             {
-                dt = dal.getMenuByRole(rId, where);
-                System.Web.HttpContext.Current.Cache.Insert(CacheKey, dt, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
+                ds = dal.getMenuByRole(rId, where);
+                System.Web.HttpContext.Current.Cache.Insert(CacheKey, ds, null, System.DateTime.Now.AddMinutes(CachePastTime), System.TimeSpan.Zero, System.Web.Caching.CacheItemPriority.NotRemovable, null);
             }
-            return dt;
+            return ds;
         }
     }
 }
