@@ -21,10 +21,6 @@ namespace Jaltavo.Config
         private string _CurrentAppMetaDescription;
         private string _CurrentAppUpgradeUrl;
 
-        static AppInfo()
-        {
-        }
-
         public AppInfo()
         {
             LoadConfigAppInfo();

@@ -17,9 +17,6 @@ namespace Jaltavo.Config
     {
         private static string _ConnectionString;//连接字符串
         private static string _ConnectionDataBaseName;//数据库名称
-        static DbConnString()
-        {
-        }
         public DbConnString()
         {
         }

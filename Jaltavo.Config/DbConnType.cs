@@ -16,10 +16,6 @@ namespace Jaltavo.Config
     public class DbConnType
     {
         private static string _DbConnType;//数据库连接类型
-        static DbConnType()
-        {
-        }
-
         public DbConnType()
         {
         }
